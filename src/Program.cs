@@ -159,4 +159,17 @@ namespace CableBuilder
                 }
             }
     }
+
+    static class Program
+    {
+        /// <summary>
+        /// 시작 : 평가판(Guest)으로 시작 화면을 연다
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            System.Windows.Forms.Application.EnableVisualStyles();
+            System.Windows.Forms.Application.Run(new FmMain("", "", 0, emMemberType.Guest));
+        }
+    }
 }

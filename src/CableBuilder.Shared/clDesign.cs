@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
 using System.Data;
 using System.Collections;
-using Infragistics.Win.UltraWinTabControl;
-using TTLib;
 using System.Drawing;
 
 namespace CableBuilder

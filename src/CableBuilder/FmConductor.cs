@@ -126,7 +126,7 @@ namespace CableBuilder {
             MoMain.ZCable[iConCnt].WireDiameter = 0;
             
             float.TryParse(MoMain.Formula.FormulaString("소선경",iConCnt), out dTmp);
-            byte iCore = MoMain.ZCable[iConCnt].Cores;
+            byte iCore = (byte)MoMain.IntVal(MoMain.ZCable[iConCnt].Cores);
             
             if(dTmp > 0) {
                 WireDiameter = dTmp;

@@ -8,13 +8,6 @@ namespace CableBuilder
 {
     public partial class FmPowerCable : Form
     {
-        enum EmProcCheck
-        {
-            Save,
-            New,
-            Load
-        }
-
         enum EmTableName
         {
             PRD_DESIGN,

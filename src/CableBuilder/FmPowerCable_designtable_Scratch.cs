@@ -17,11 +17,6 @@ namespace CableBuilder
         FmUpdateInfo fmupdateinfo = null;
         FmRef fmref = null;
         ProcCancel proccancle = null;
-        private enum EmProcCheck
-        {
-            New = 0,
-            Revision
-        }
         EmProcCheck emproccheck = EmProcCheck.New;
 
         private bool blCancle = false;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using System.Linq;
 using System.Text;
-using MoMain;
 
 namespace CableBuilder
 {

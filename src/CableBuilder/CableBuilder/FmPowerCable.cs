@@ -10,10 +10,7 @@ using System.Management;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.Reflection;
-using CableBuilder.UI;
 using System.ServiceModel;
-using CableBuilder.Procs;
-using CableBuilder.Services;
 using Microsoft.Office.Interop.Excel;
 
 using EXAPP = Microsoft.Office.Interop.Excel.Application;

@@ -195,7 +195,7 @@ namespace CableBuilder
                 DataSet ds = new DataSet();
                 ds.Tables.Add();
                 ifdbCon.DsAllTable(ds);
-                ifdbCon.getSearch_BAS_ITEM(htNameAndValue, ds);
+                ifdbCon.getSearch_BAS_ITEM(htNameAndValue, ds, 0);
 
                 float fWeight = 0;
 
@@ -376,7 +376,7 @@ namespace CableBuilder
                 DataSet ds = new DataSet();
                 ds.Tables.Add();
                 ifdbCon.DsAllTable(ds);
-                ifdbCon.getSearch_BAS_ITEM(htNameAndValue, ds);
+                ifdbCon.getSearch_BAS_ITEM(htNameAndValue, ds, 0);
 
                 if (ds.Tables[0].Rows.Count == 1)
                 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CableBuilder.Class;
 using System.Text;
 
 namespace CableBuilder.Forms

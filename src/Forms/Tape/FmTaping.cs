@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CableBuilder.Forms.Setup;
-using HardCoding;
+using static CableBuilder.HardCoding;
 using CableBuilder.Properties;
 
 namespace CableBuilder

@@ -1,4 +1,5 @@
 using CableBuilder.Forms.Setup;
+using CableBuilder.Forms;
 using CableBuilder.Properties;
 using System;
 using System.ComponentModel;

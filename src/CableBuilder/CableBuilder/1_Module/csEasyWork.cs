@@ -57,7 +57,7 @@ namespace CableBuilder
         /// <param name="Resistance">저항값(Ω/km)</param>
         /// <param name="Conductivity">도전율(%)</param>
         /// <returns>도체 단면적(mm2)을 반환</returns>
-        public float AreaFromResistance(float Resistance, float Conductivity)
+        public float AreaFromResistance(float Resistance, float Conductivity = 100)
         {
             if (Conductivity > 2)
                 Conductivity /= 100;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
-using static CableBuilder.clsConfig;
 
 namespace CableBuilder
 {

@@ -9,10 +9,8 @@ namespace CableBuilder
     /// <summary>
     /// 작성된 데이터 클래스
     /// </summary>
-    class clDBConnect : InterfaceDBConnect
+    partial class clDBConnect : InterfaceDBConnect
     {
-        OleDbConnection oleCon;
-        OleDbDataAdapter oleAdap;
 
         /// <summary>
         /// Bas Mat Thick 저장

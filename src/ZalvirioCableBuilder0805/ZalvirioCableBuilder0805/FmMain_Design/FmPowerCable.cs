@@ -1,9 +1,3 @@
-using CableBuilder.Class.CableDesign;
-using CableBuilder.Class.MaterialManager;
-using CableBuilder.Class.UserControls;
-using CableBuilder.CutOffLengths.Class.MaterialManager;
-using MaterialManager.Class.CableDesign;
-using MaterialManager.Class.MaterialManager;
 using System;
 using System.Collections;
 using System.Collections.Generic;

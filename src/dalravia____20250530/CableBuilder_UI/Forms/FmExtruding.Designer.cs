@@ -1,8 +1,4 @@
-using UClassLibrary;
-using UForm;
-using URFirstLibrary;
 
-using csLibrary_Udt;
 
 namespace CableBuilder
 {

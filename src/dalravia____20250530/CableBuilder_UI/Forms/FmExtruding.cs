@@ -7,11 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using UClassLibrary;
-using UForm;
-using URFirstLibrary;
 
-using csLibrary_Udt;
 
 namespace CableBuilder
 {

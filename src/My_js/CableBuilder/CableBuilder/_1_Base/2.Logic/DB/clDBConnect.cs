@@ -9,7 +9,7 @@ namespace CableBuilder
 
         public void BAS_MAT_MULTICONDITION_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -55,7 +55,7 @@ namespace CableBuilder
 
         public void BAS_UNIT_TYPE_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -91,7 +91,7 @@ namespace CableBuilder
 
         public void STANDARDCOST_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -148,7 +148,7 @@ namespace CableBuilder
 
         public void BAS_CODE_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -203,7 +203,7 @@ namespace CableBuilder
 
         private void PRD_DESIGN_DETAIL_MEMO_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -243,7 +243,7 @@ namespace CableBuilder
 
         private void PRD_DESIGN_DETAIL_CONT_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -293,7 +293,7 @@ namespace CableBuilder
 
         private void PRD_DESIGN_DETAIL_THK_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -339,7 +339,7 @@ namespace CableBuilder
 
         private void CableFix_Option_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -379,7 +379,7 @@ namespace CableBuilder
 
         public void BAS_Item_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -424,7 +424,7 @@ namespace CableBuilder
 
         public void BAS_Formula_Param_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -468,7 +468,7 @@ namespace CableBuilder
 
         public void BAS_Formula_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -506,7 +506,7 @@ namespace CableBuilder
 
         public void Prd_Design_ProcInfo_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }
@@ -547,7 +547,7 @@ namespace CableBuilder
 
         public void Prd_Design_Proc_TableMake(string strTableName)
         {
-            if (clDBConnect.DataTableCheck(strTableName))
+            if (DataTableCheck(strTableName))
             {
                 return;
             }

@@ -1,0 +1,46 @@
+using Xunit;
+
+namespace CableBuilder.Tests
+{
+    public class MoMainTests
+    {
+        [Fact]
+        public void CsPicksTheLanguageSideAndLeavesPlainTextAlone()
+        {
+            bool bOld = MoMain.UseKorean;
+            try
+            {
+                MoMain.UseKorean = true;
+                Assert.Equal("한국어", MoMain.CS("English//한국어"));
+                MoMain.UseKorean = false;
+                Assert.Equal("Stranding", MoMain.CS("Stranding // 연선"));
+                Assert.Equal("N : ACSR", MoMain.CS("N : ACSR"));
+                Assert.Equal("", MoMain.CS(null));
+            }
+            finally { MoMain.UseKorean = bOld; }
+        }
+
+        [Theory]
+        [InlineData("0.6/1kV", 0.6f)]
+        [InlineData("3C", 3f)]
+        [InlineData("90%-0.1mm", 90f)]
+        [InlineData(" -1.5E2x", -150f)]
+        [InlineData("", 0f)]
+        [InlineData("X", 0f)]
+        [InlineData(null, 0f)]
+        public void ValReadsTheLeadingNumber(string sText, float fExpected)
+        {
+            Assert.Equal(fExpected, MoMain.Val(sText), 5);
+        }
+
+        [Fact]
+        public void ValTakesNumbersAndCharsAndIntValTakesTheWholePart()
+        {
+            Assert.Equal(2.5f, MoMain.Val(2.5f));
+            Assert.Equal(7f, MoMain.Val('7'));
+            Assert.Equal(3, MoMain.IntVal("3C"));
+            Assert.Equal(-1, MoMain.IntVal("-0.3"));
+            Assert.Equal(0, MoMain.IntVal(""));
+        }
+    }
+}
