@@ -76,7 +76,7 @@ namespace CableBuilder
 
         static void Bas_Code_RuleMake(DataTable dtRule, string sITEM_ACCOUNT, string sCODE
         , string sNAME, string sDT_TYPE, string sDT_START, string sDT_LEN, string sDEFAULT_VALUE
-        , string sACCEPT_ZERO, string sESS_CD, string sPOSITION, string sCOMM_CODE
+        , string sACCEPT_ZERO, string sESS_CD, string sCOMM_CODE, string sPOSITION
         , string sCOLUMN_ID, string sUSE_YN)
         {
             DataRow dr = dtRule.NewRow();

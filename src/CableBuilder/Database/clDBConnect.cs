@@ -1011,7 +1011,7 @@ namespace CableBuilder
         {
             using (System.Net.WebClient client = new System.Net.WebClient())
             {
-                client.DownloadFile("http://erp.cablevendor.example/CableBuilder/data/CableBuilderDatabase.rtf",
+                client.DownloadFile(new CertConfig().GetAppConfig("DOWN_URL") + "CableBuilderDatabase.rtf",
                    Application.StartupPath + "\\DATA\\CableBuilderDatabase.rtf");
             }
         }
@@ -1020,8 +1020,8 @@ namespace CableBuilder
         {
             using (System.Net.WebClient client = new System.Net.WebClient())
             {
-                client.DownloadFile("http://erp.cablevendor.example/CableBuilder/data/설계표(양식)v1.0.xlsx",
-                    "설계표(양식)v1.0.xlsx");
+                client.DownloadFile(new CertConfig().GetAppConfig("DOWN_URL") + "설계표(양식)v1.0.xlsx",
+                    Application.StartupPath + "\\설계표(양식)v1.0.xlsx");
             }
         }
         #endregion
