@@ -106,6 +106,7 @@ namespace CableBuilder
             this.dgvSheet.RowHeadersVisible = false;
             this.dgvSheet.Size = new System.Drawing.Size(860, 330);
             this.dgvSheet.TabIndex = 8;
+            this.dgvSheet.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvSheet_DataBindingComplete);
             // 
             // dgvMemo
             // 

@@ -32,14 +32,29 @@ namespace CableBuilder
 
             dgvSheet.DataSource = dtDesign;
             dgvMemo.DataSource = dtMemo;
+        }
+
+        /// <summary>
+        /// 설계표 열 모양 : 묶일 때마다 적용한다 (Mono는 핸들을 만들 때 열을 다시 만든다)
+        /// </summary>
+        private void dgvSheet_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (DataGridViewColumn col in dgvSheet.Columns)
             {
                 DataColumn dc = dtDesign.Columns[col.Name];
                 col.Visible = (int)dc.ExtendedProperties["Width"] > 0;
-                col.Width = (int)dc.ExtendedProperties["Width"];
+                if (col.Visible) col.Width = (int)dc.ExtendedProperties["Width"];
                 col.DefaultCellStyle.Format = dc.ExtendedProperties["Format"].ToString();
+                col.DefaultCellStyle.Alignment = SelAlign(dc.ExtendedProperties["Align"].ToString());
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
+        }
+
+        private static DataGridViewContentAlignment SelAlign(string sAlign)
+        {
+            if (sAlign == "R") return DataGridViewContentAlignment.MiddleRight;
+            if (sAlign == "C") return DataGridViewContentAlignment.MiddleCenter;
+            return DataGridViewContentAlignment.MiddleLeft;
         }
 
         #region 케이블 정보

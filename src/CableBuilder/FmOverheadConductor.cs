@@ -312,9 +312,9 @@ namespace CableBuilder
                 S = ssSt.Split('/');
                 iAlWD = MoMain.Val(S.Last());
                 iAlN = MoMain.IntVal(S.First());
-                int iTmp = Convert.ToInt32((iStd + iAlWD) * 3.14 / iAlWD);
-                int sum = iTmp;
-                for (int jj = 1; jj <= 5; jj++)
+                int iTmp = (int)((iStd + iAlWD) * 3.14 / iAlWD);
+                int sum = 0;
+                for (int jj = 0; jj <= 5; jj++)
                 {
                     sum += iTmp + 6 * jj;
                     if (sum == iAlN)
@@ -693,6 +693,7 @@ namespace CableBuilder
 
             fRate = 0f;
             iODD = Steel.OD;
+            int iOut = (int)(((Steel.OD + Alumi.WireDia) * 3.14) / Alumi.WireDia);
             for (int jj = Steel.Layers + 1; jj <= PitchDesign.Length - 1; jj++)
             {
                 cPitch = Convert.ToSingle(PitchDesign[jj]);
@@ -716,7 +717,7 @@ namespace CableBuilder
                 fOD[jj] = fD2;
 
                 cPitch = fD2 / fD3;
-                fRate += MoMain.ew.TwistingFactor(cPitch) * (6 * (jj));
+                fRate += MoMain.ew.TwistingFactor(cPitch) * (iOut + 6 * (jj - Steel.Layers - 1));
             }
             
             float fAlWgt = MoMain.ew.WeightSolid(Alumi.WireDia, Alumi.Density, 1f, 100f); 
@@ -724,7 +725,6 @@ namespace CableBuilder
             fAlWgt *= Alumi.WireNbrs * fRt;
 
             // 외부 층수대로...
-            int iOut = Convert.ToInt32(((Steel.OD + Alumi.WireDia) * 3.14) / Alumi.WireDia);
             sMat = Alumi.Name;
             fWD = Steel.OD;
             MoMain.DesignSheet.WriteDesign(MoMain.ZCable[iConCnt].sProcCode, iConCnt, MoMain.ZCable[iConCnt].iConProcSeq, "Drawing//신선", sMat,
@@ -784,6 +784,7 @@ namespace CableBuilder
                 MoMain.TestReport.WriteTest("##", "Sheath//피복", "", "", "", "", "");
 
                 btnTestReport.Enabled = false;
+                MoMain.TestReport.Show();
             }
             catch
             {

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -257,6 +258,13 @@ namespace CableBuilder
         {
             DataView = new DataView(Table);
             Grid.DataSource = DataView;
+            // Mono는 그리드 핸들을 만들 때 열을 다시 만든다 : 다시 묶일 때마다 열 모양을 다시 정한다
+            Grid.DataBindingComplete += (s, e) => { if (e.ListChangedType == ListChangedType.Reset) FormatGrid(); };
+            FormatGrid();
+        }
+
+        private void FormatGrid()
+        {
             Grid.RowHeadersVisible = false;
             Grid.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             Grid.ColumnHeadersDefaultCellStyle.Font = new Font("맑은고딕", 8f);
