@@ -399,6 +399,70 @@ namespace CableBuilder
             }
         }
 
+        public static void Bas_Code_Instrt()
+        {
+            InterfaceDBConnect db = new clDBConnect();
+            db.OLEdbCon();
+
+            StringBuilder str = new StringBuilder();
+            string str2;
+
+            //MAIN_CODE	SUB_CODE('$' : 메인코드)	CODE_NAME	REF_CODE1	SUB_LENGTH	SORT
+            str.AppendLine("BA001\t$\t사업장\t\t2\t0");
+            str.AppendLine("BA001\t01\t본사\tY\t2\t1");
+            str.AppendLine("BA002\t$\t경비 계산방식\t\t1\t0");
+            str.AppendLine("BA002\t1\t[작업시간 X 임률]\t\t1\t1");
+            str.AppendLine("BA002\t2\t[직접노무비 X 경비율]\t\t1\t2");
+            str.AppendLine("ZB900\t$\t케이블코드-구분\t\t1\t0");
+            str.AppendLine("ZB900\tP\t전력\t\t1\t1");
+            str.AppendLine("ZB900\tC\t통신\t\t1\t2");
+            str.AppendLine("ZB900\tS\t신호\t\t1\t3");
+            str.AppendLine("ZB901\t$\t케이블코드-품명\t\t2\t0");
+            str.AppendLine("ZB901\tCV\tCV\t\t2\t1");
+            str.AppendLine("ZB901\tVV\tVV\t\t2\t2");
+            str.AppendLine("ZB901\tCE\tCE\t\t2\t3");
+            str.AppendLine("ZB901\tFR\tFR-CV\t\t2\t4");
+            str.AppendLine("ZB902\t$\t케이블코드-분류\t\t1\t0");
+            str.AppendLine("ZB902\tL\t저압\t\t1\t1");
+            str.AppendLine("ZB902\tH\t고압\t\t1\t2");
+            str.AppendLine("ZB904\t$\t케이블코드-제상품\t\t1\t0");
+            str.AppendLine("ZB904\t1\t제품\t\t1\t1");
+            str.AppendLine("ZB904\t2\t상품\t\t1\t2");
+            str.AppendLine("ZB006\t$\t케이블코드-색상\t\t2\t0");
+            str.AppendLine("ZB006\tBK\t흑색\t\t2\t1");
+            str.AppendLine("ZB006\tGY\t회색\t\t2\t2");
+            str.AppendLine("ZB006\tRD\t적색\t\t2\t3");
+            str.AppendLine("ZB006\tBL\t청색\t\t2\t4");
+            str.AppendLine("ZB008\t$\t케이블코드-포장\t\t1\t0");
+            str.AppendLine("ZB008\tD\t드럼\t\t1\t1");
+            str.AppendLine("ZB008\tC\t코일\t\t1\t2");
+
+            StringReader stringReader = new StringReader(str.ToString());
+
+            while ((str2 = stringReader.ReadLine()) != null)
+            {
+                db.ExecuteNonQuery(Bas_code_insertqry(str2));
+            }
+        }
+
+        private static string Bas_code_insertqry(string sLine)
+        {
+            string[] arrLine = sLine.Split('\t');
+            StringBuilder query = new StringBuilder();
+
+            query.AppendLine(" INSERT INTO BAS_CODE");
+            query.AppendLine(" ( ");
+            query.AppendLine(" \tMAIN_CODE, SUB_CODE, CODE_NAME, SYSTEM_CODE_YN, REF_CODE1, SUB_LENGTH, SORT, USER_YN, USER_REG_YN, INSERT_DATE");
+            query.AppendLine(" ) ");
+            query.AppendLine(" VALUES ");
+            query.AppendLine(" ( ");
+            query.AppendLine(string.Format(" \t'{0}', '{1}', '{2}', 'Y', {3}, {4}, {5}, 'Y', 'N', DATE()", arrLine[0], arrLine[1], arrLine[2], arrLine[3] == "" ? "NULL" : "'" + arrLine[3] + "'", arrLine[4], arrLine[5]));
+            query.AppendLine(" ) ");
+
+
+            return query.ToString();
+        }
+
         private static string Bas_mat_width_insertqry(string sLine)
         {
             string[] arrLine = sLine.Split('\t');

@@ -36,7 +36,7 @@ namespace CableBuilder
             {
                 DataColumn dc = dtDesign.Columns[col.Name];
                 col.Visible = (int)dc.ExtendedProperties["Width"] > 0;
-                col.Width = (int)dc.ExtendedProperties["Width"];
+                if (col.Visible) col.Width = (int)dc.ExtendedProperties["Width"];
                 col.DefaultCellStyle.Format = dc.ExtendedProperties["Format"].ToString();
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
@@ -122,8 +122,9 @@ namespace CableBuilder
             dr["공정코드"] = sProcCode;
             dr["공정"] = MoMain.CS(sProc);
             dr["자재종류"] = MoMain.CS(sMaterial);
-            dr["자재순번"] = sMatSeq;
-            dr["품목순번"] = sUserSeq;
+            // 순번이 없으면 빈 값 (저장할 때 PRD_DESIGN_PROC 의 숫자 열 M_MAT_SEQ, M_ITEM_SEQ 로 간다)
+            dr["자재순번"] = string.IsNullOrEmpty(sMatSeq) ? (object)System.DBNull.Value : sMatSeq;
+            dr["품목순번"] = string.IsNullOrEmpty(sUserSeq) ? (object)System.DBNull.Value : sUserSeq;
             dr["품목명"] = sUserItemName;
             dr["품목코드"] = sUserItemCode;
             dr["규격"] = MoMain.CS(sSpec);

@@ -720,6 +720,11 @@ namespace CableBuilder
 			{
 				BAS_MAT_MULTICONDITION_TableMake("BAS_MAT_MULTICONDITION");
 			}
+			// BAS_DESIGN_COEFF
+			else if (tablename.ToUpper() == "BAS_DESIGN_COEFF")
+			{
+				BAS_DESIGN_COEFF_TableMake("BAS_DESIGN_COEFF");
+			}
 			// PRD_DESIGN_CABLECODE
 			else if (tablename.ToUpper() == "PRD_DESIGN_CABLECODE")
 			{

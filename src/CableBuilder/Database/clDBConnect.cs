@@ -988,6 +988,7 @@ namespace CableBuilder
             BAS_MAT_THICK_TableMake("BAS_MAT_THICK");
             BAS_MAT_WIDTH_TableMake("BAS_MAT_WIDTH");
             BAS_MAT_MULTICONDITION_TableMake("BAS_MAT_MULTICONDITION");
+            BAS_DESIGN_COEFF_TableMake("BAS_DESIGN_COEFF");
             Prd_Design_CableCode("PRD_DESIGN_CABLECODE");
             Bas_Item_Mapping("BAS_ITEM_MAPPING");
         }

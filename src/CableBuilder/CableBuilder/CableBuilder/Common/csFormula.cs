@@ -36,6 +36,20 @@ namespace CableBuilder
 
         public string[] sFormulaName { get => sName; }
         #endregion
+
+        #region 생성자
+        public csFormula()
+        {
+            ifdbcon = new clDBConnect();
+            ifdbcon.OLEdbCon();
+
+            // 계산기로 쓰는 Excel : 새 통합문서의 활성 시트, 셀 하나(A1)
+            excelApp = new Microsoft.Office.Interop.Excel.Application();
+            wb = excelApp.Workbooks.Add(Type.Missing);
+            workSheet = (Worksheet)wb.ActiveSheet;
+            range = workSheet.Range["A1", "A1"];
+        }
+        #endregion
         public string InsulationFormulaConvert(string Formula)
         {
             return "";

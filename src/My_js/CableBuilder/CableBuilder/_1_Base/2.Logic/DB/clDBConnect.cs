@@ -51,6 +51,42 @@ namespace CableBuilder
 
         #endregion
 
+        #region BAS_DESIGN_COEFF
+
+        public void BAS_DESIGN_COEFF_TableMake(string strTableName)
+        {
+            if (DataTableCheck(strTableName))
+            {
+                return;
+            }
+
+            oleCon.Open();
+
+            StringBuilder sbQuryCreateTable = new StringBuilder();
+
+            sbQuryCreateTable.AppendLine("CREATE TABLE BAS_DESIGN_COEFF ");
+            sbQuryCreateTable.AppendLine("( ");
+            sbQuryCreateTable.AppendLine("	SPEC			NVARCHAR(20) NOT NULL ");
+            sbQuryCreateTable.AppendLine("	,DWGT			NUMERIC(20,6) ");
+            sbQuryCreateTable.AppendLine("	,HS_WIDTH		NUMERIC(20,6) ");
+            sbQuryCreateTable.AppendLine("	,INSERT_ID		NVARCHAR(15)	 ");
+            sbQuryCreateTable.AppendLine("	,INSERT_DATE	DATETIME		DEFAULT NOW() ");
+            sbQuryCreateTable.AppendLine("	,UPDATE_ID		NVARCHAR(15)  ");
+            sbQuryCreateTable.AppendLine("	,UPDATE_DATE	DATETIME  ");
+            sbQuryCreateTable.AppendLine("	,CONSTRAINT PK_BAS_DESIGN_COEFF PRIMARY KEY CLUSTERED ");
+            sbQuryCreateTable.AppendLine("	( ");
+            sbQuryCreateTable.AppendLine("		SPEC ");
+            sbQuryCreateTable.AppendLine("	) ");
+            sbQuryCreateTable.AppendLine(") ");
+
+            oleCmd = new OleDbCommand(sbQuryCreateTable.ToString(), oleCon);
+            oleCmd.ExecuteNonQuery();
+
+            oleCon.Close();
+        }
+
+        #endregion
+
         #region BAS_UNIT_TYPE
 
         public void BAS_UNIT_TYPE_TableMake(string strTableName)
