@@ -32,6 +32,8 @@ namespace CableBuilder.Tests
             };
             tmBoxes.Start();
 
+            // MoMain (csFormula 의 DB 연결) 은 임시 폴더로 바꾸기 전에 만든다
+            Assert.NotNull(MoMain.Formula);
             // clDBConnect 는 sServerName + "\CableBuilder\DATA\" 를 쓴다
             HardCoding.sServerName = sDir;
             Start();
