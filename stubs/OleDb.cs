@@ -243,7 +243,7 @@ namespace System.Data.OleDb
                     if (tokens[i] == "+" && !IsNumber(Near(tokens, i, -1)) && !IsNumber(Near(tokens, i, 1))) tokens[i] = "||";
 
             int iPos = 0;
-            return Convert(tokens, ref iPos, tokens.Count);
+            return Rewrite(tokens, ref iPos, tokens.Count);
         }
 
         private static string Near(List<string> tokens, int i, int step)
@@ -258,7 +258,7 @@ namespace System.Data.OleDb
         private static bool IsNumber(string token) { return token.Length > 0 && char.IsDigit(token[0]); }
 
         // tokens[pos..end) 를 바꿔 쓴다. Jet 함수는 인수를 나눠 SQLite 식으로
-        private static string Convert(List<string> tokens, ref int pos, int end)
+        private static string Rewrite(List<string> tokens, ref int pos, int end)
         {
             StringBuilder sb = new StringBuilder();
             while (pos < end)
@@ -281,7 +281,7 @@ namespace System.Data.OleDb
                             if (tokens[iEnd] == ")") iDepth--;
                             iEnd++;
                         }
-                        args.Add(Convert(tokens, ref pos, iEnd).Trim());
+                        args.Add(Rewrite(tokens, ref pos, iEnd).Trim());
                         pos = iEnd + 1;
                     }
                     switch (sFunc)
