@@ -137,8 +137,9 @@ namespace CableBuilder
             dr["공정코드"] = sProcCode;
             dr["공정"] = MoMain.CS(sProc);
             dr["자재종류"] = MoMain.CS(sMaterial);
-            dr["자재순번"] = sMatSeq;
-            dr["품목순번"] = sUserSeq;
+            // 순번이 없으면 빈 값 (저장할 때 PRD_DESIGN_PROC 의 숫자 열 M_MAT_SEQ, M_ITEM_SEQ 로 간다)
+            dr["자재순번"] = string.IsNullOrEmpty(sMatSeq) ? (object)System.DBNull.Value : sMatSeq;
+            dr["품목순번"] = string.IsNullOrEmpty(sUserSeq) ? (object)System.DBNull.Value : sUserSeq;
             dr["품목명"] = sUserItemName;
             dr["품목코드"] = sUserItemCode;
             dr["규격"] = MoMain.CS(sSpec);
