@@ -37,6 +37,7 @@ namespace CableBuilder
         private void FmMetalWire_Load(object sender, EventArgs e)
         {
             MoMain.CheckLanguageMode(this);
+            new clDBConnect().CableFixDbCheck(); // 로컬 DB와 테이블 (절연/피복 설계의 재료, 계산식)
             MoMain.DB = new csDataBase();
 
             if (MoMain.ZCable.Length > 1) { iConCnt = 0; Array.Resize(ref MoMain.ZCable, iConCnt + 1); }
@@ -185,19 +186,19 @@ namespace CableBuilder
             float size = MoMain.Val(NomSize);
             string unit = cmbUnit.SelectedItem.ToString();
 
-            string equivalent = "";
-            switch (unit) {
-                case "mm": equivalent = MetalWire.Sqmm.ToString() + "mm2"; break;
-                case "mm2": equivalent = MetalWire.mmSize.ToString() + "mm"; break;
-                default: equivalent = MetalWire.Diameter.Nom.ToString() + "mm / " + MetalWire.Sqmm.ToString() + "mm2"; break;
-            }
-
             WriteSelectedWire();
             MoMain.DesignSheet = new FmDesignSheet();
             MoMain.TestReport = new FmTestReport();
 
             MetalWire.Design(NomSize, unit);
             Conductor.SetMaterial(MetalWire);
+
+            string equivalent = "";
+            switch (unit) {
+                case "mm": equivalent = MetalWire.Sqmm.ToString() + "mm2"; break;
+                case "mm2": equivalent = MetalWire.mmSize.ToString() + "mm"; break;
+                default: equivalent = MetalWire.Diameter.Nom.ToString() + "mm / " + MetalWire.Sqmm.ToString() + "mm2"; break;
+            }
 
             MemoReport.Write(MoMain.CS("Equivalent Size//등가 규격"), equivalent);
             MemoReport.Write(MetalWire.Diameter);
@@ -208,6 +209,9 @@ namespace CableBuilder
             GpInsulation.Enabled = true;
             FictiDia = Conductor.FictiDia;
             OuterDia = Conductor.OuterDia;
+            // 절연/피복은 ZCable의 도체 외경, 가상지름, 단면적, 연합계수(단선 1)로 설계한다
+            MoMain.ZCable[iConCnt].OuterDia = OuterDia; MoMain.ZCable[iConCnt].FictiDia = FictiDia;
+            MoMain.ZCable[iConCnt].Sqmm = MetalWire.Sqmm; MoMain.ZCable[iConCnt].TwistFactor = 1;
 
             Insulation = new csInsulation(iConCnt);
             string[] items = Insulation.MainGroups;
@@ -265,6 +269,7 @@ namespace CableBuilder
 
                 if (thkmm < Insulation.AutoThickMain().Nom) Guide("Thinner than generally recommanded thickness of THK mm", "일반적으로 적용하는 두께 THK mm 보다 얇습니다.", "THK=" + thkmm.ToString("0.0"));
 
+                Insulation.MatName = Insulation.MainGroup;
                 Insulation.Design("I01", thkmm, cmbInsTol.Text);
                 FictiDia = Insulation.FictiDia;
             }
@@ -326,7 +331,7 @@ namespace CableBuilder
 
                     if (thkmm < Sheath.RecommandThickness().Nom) Guide("Thinner than generally recommanded thickness of THK mm", "일반적으로 적용하는 두께 THK mm 보다 얇습니다.", "THK=" + thkmm.ToString("0.0"));
 
-                    Sheath.Design(thkmm, "", cmbSthTol.Text, "");
+                    Sheath.Design(thkmm, "", "", cmbSthTol.Text);
                     FictiDia = Insulation.FictiDia;
                     MessageBox.Show(Sheath.ItemDB.DbText);
                     break;

@@ -627,7 +627,7 @@ namespace CableBuilder
 
         public void Write(coCableData CData)
         {
-            string Name = CData.Description, NomV, RangeV, Data;
+            string Name = MoMain.CS(CData.Description), NomV, RangeV, Data;
 
             NomV = (CData.Nom > 0) ? "nom " + CData.Nom.ToString() + CData.Unit : "";
 
