@@ -59,7 +59,7 @@ namespace CableBuilder.Tests
                 "@ElecTest", "Conductor Resistance//도체저항=Ω/km==max (Resistance)", "@END",
                 "# CC", "Sizes=mm2=25 35", "# Limit=42"));
 
-            // 부키 : "# Groups" 블록만 (# ALL은 섞이지 않는다), 여러 토큰 중 하나, 대소문자 무시, 줄 머리로 찾기, "# K=V"
+            // 부 키 : "# Groups" 블록만 (# ALL은 섞이지 않는다), 여러 토큰 중 하나, 대소문자 무시, 줄 머리로 찾기, "# K=V"
             Assert.Equal(new[] { "RS=Round//원형", "CC=Compact//압축" }, MoMain.DB.GetDataArray("TestDemo", "Groups"));
             Assert.StartsWith("Density=8.89\nWgt=(Sqmm*9.07)\nSizes=mm2=1.5 2.5 4\n", MoMain.DB.GetData("TestDemo", "iec"));
             Assert.DoesNotContain("25 35", MoMain.DB.GetData("TestDemo", "iec"));
