@@ -42,5 +42,12 @@ namespace CableBuilder.Tests
             Assert.Equal(-1, MoMain.IntVal("-0.3"));
             Assert.Equal(0, MoMain.IntVal(""));
         }
+    
+        [Fact]
+        public void CalcSubtractsAVariable()
+        {
+            Assert.Equal(0.99f, (float)MoMain.Calc.Calculated("1-DTol", "DTol=0.01"), 5);
+            Assert.Equal(-3f, (float)MoMain.Calc.Calculated("-A", "A=3"), 5);
+        }
     }
 }

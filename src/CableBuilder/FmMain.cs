@@ -17,6 +17,9 @@ namespace CableBuilder
         {
             InitializeComponent();
 
+            // 로컬 DB와 테이블 (설계 화면의 재료, 계산식)
+            new clDBConnect().CableFixDbCheck();
+
             this.sEmail = sEmail;
             this.sExpDate = sExpDate;
             this.iMaxCopy = iMaxCopy;

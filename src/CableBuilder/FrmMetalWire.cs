@@ -37,7 +37,6 @@ namespace CableBuilder
         private void FmMetalWire_Load(object sender, EventArgs e)
         {
             MoMain.CheckLanguageMode(this);
-            new clDBConnect().CableFixDbCheck(); // 로컬 DB와 테이블 (절연/피복 설계의 재료, 계산식)
             MoMain.DB = new csDataBase();
 
             if (MoMain.ZCable.Length > 1) { iConCnt = 0; Array.Resize(ref MoMain.ZCable, iConCnt + 1); }

@@ -473,7 +473,7 @@ namespace CableBuilder
                         if (HashBank.Contains(DText))
                         {
                             oValue = HashBank[DText];
-                            if (oValue == null || IsPureValue(oValue.ToString())) return MoMain.Val(oValue);
+                            if (oValue == null || IsPureValue(oValue.ToString())) oValue = MoMain.Val(oValue);
                         }
                         else if (DText.Contains("#"))
                         {
