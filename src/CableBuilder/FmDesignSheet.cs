@@ -32,14 +32,29 @@ namespace CableBuilder
 
             dgvSheet.DataSource = dtDesign;
             dgvMemo.DataSource = dtMemo;
+        }
+
+        /// <summary>
+        /// 설계표 열 모양 : 묶일 때마다 적용한다 (Mono는 핸들을 만들 때 열을 다시 만든다)
+        /// </summary>
+        private void dgvSheet_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (DataGridViewColumn col in dgvSheet.Columns)
             {
                 DataColumn dc = dtDesign.Columns[col.Name];
                 col.Visible = (int)dc.ExtendedProperties["Width"] > 0;
-                col.Width = (int)dc.ExtendedProperties["Width"];
+                if (col.Visible) col.Width = (int)dc.ExtendedProperties["Width"];
                 col.DefaultCellStyle.Format = dc.ExtendedProperties["Format"].ToString();
+                col.DefaultCellStyle.Alignment = SelAlign(dc.ExtendedProperties["Align"].ToString());
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
+        }
+
+        private static DataGridViewContentAlignment SelAlign(string sAlign)
+        {
+            if (sAlign == "R") return DataGridViewContentAlignment.MiddleRight;
+            if (sAlign == "C") return DataGridViewContentAlignment.MiddleCenter;
+            return DataGridViewContentAlignment.MiddleLeft;
         }
 
         #region 케이블 정보
@@ -122,8 +137,9 @@ namespace CableBuilder
             dr["공정코드"] = sProcCode;
             dr["공정"] = MoMain.CS(sProc);
             dr["자재종류"] = MoMain.CS(sMaterial);
-            dr["자재순번"] = sMatSeq;
-            dr["품목순번"] = sUserSeq;
+            // 순번이 없으면 빈 값 (저장할 때 PRD_DESIGN_PROC 의 숫자 열 M_MAT_SEQ, M_ITEM_SEQ 로 간다)
+            dr["자재순번"] = string.IsNullOrEmpty(sMatSeq) ? (object)System.DBNull.Value : sMatSeq;
+            dr["품목순번"] = string.IsNullOrEmpty(sUserSeq) ? (object)System.DBNull.Value : sUserSeq;
             dr["품목명"] = sUserItemName;
             dr["품목코드"] = sUserItemCode;
             dr["규격"] = MoMain.CS(sSpec);
