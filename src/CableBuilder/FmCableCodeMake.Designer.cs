@@ -69,9 +69,9 @@ namespace CableBuilder
             // gbRule
             // 
             this.gbRule.Controls.Add(this.tlpRule);
-            this.gbRule.Location = new System.Drawing.Point(12, 76);
+            this.gbRule.Location = new System.Drawing.Point(12, 70);
             this.gbRule.Name = "gbRule";
-            this.gbRule.Size = new System.Drawing.Size(580, 210);
+            this.gbRule.Size = new System.Drawing.Size(580, 180);
             this.gbRule.TabIndex = 4;
             this.gbRule.TabStop = false;
             this.gbRule.Text = "코드 규칙";
@@ -93,13 +93,13 @@ namespace CableBuilder
             this.tlpRule.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.66F));
             this.tlpRule.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.66F));
             this.tlpRule.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 16.66F));
-            this.tlpRule.Size = new System.Drawing.Size(574, 190);
+            this.tlpRule.Size = new System.Drawing.Size(574, 160);
             this.tlpRule.TabIndex = 5;
             // 
             // lbCode
             // 
             this.lbCode.AutoSize = true;
-            this.lbCode.Location = new System.Drawing.Point(12, 302);
+            this.lbCode.Location = new System.Drawing.Point(12, 264);
             this.lbCode.Name = "lbCode";
             this.lbCode.Size = new System.Drawing.Size(65, 12);
             this.lbCode.TabIndex = 6;
@@ -108,7 +108,7 @@ namespace CableBuilder
             // tbCode
             // 
             this.tbCode.Font = new System.Drawing.Font("굴림", 12F, System.Drawing.FontStyle.Bold);
-            this.tbCode.Location = new System.Drawing.Point(90, 294);
+            this.tbCode.Location = new System.Drawing.Point(90, 258);
             this.tbCode.Name = "tbCode";
             this.tbCode.ReadOnly = true;
             this.tbCode.Size = new System.Drawing.Size(300, 26);
@@ -116,7 +116,7 @@ namespace CableBuilder
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(430, 330);
+            this.btnOK.Location = new System.Drawing.Point(430, 258);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(80, 25);
             this.btnOK.TabIndex = 8;
@@ -126,7 +126,7 @@ namespace CableBuilder
             // 
             // btnCancel
             // 
-            this.btnCancel.Location = new System.Drawing.Point(512, 330);
+            this.btnCancel.Location = new System.Drawing.Point(512, 258);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 25);
             this.btnCancel.TabIndex = 9;
@@ -152,12 +152,12 @@ namespace CableBuilder
             this.dgvCode.ReadOnly = true;
             this.dgvCode.RowHeadersVisible = false;
             this.dgvCode.RowTemplate.Height = 23;
-            this.dgvCode.Size = new System.Drawing.Size(360, 284);
+            this.dgvCode.Size = new System.Drawing.Size(360, 214);
             this.dgvCode.TabIndex = 11;
             // 
             // btnErpSend
             // 
-            this.btnErpSend.Location = new System.Drawing.Point(872, 330);
+            this.btnErpSend.Location = new System.Drawing.Point(872, 258);
             this.btnErpSend.Name = "btnErpSend";
             this.btnErpSend.Size = new System.Drawing.Size(100, 25);
             this.btnErpSend.TabIndex = 12;
@@ -169,7 +169,7 @@ namespace CableBuilder
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(984, 368);
+            this.ClientSize = new System.Drawing.Size(984, 296);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "케이블코드 생성";
             this.Controls.Add(this.lbCableName);

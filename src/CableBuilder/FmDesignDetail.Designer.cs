@@ -664,6 +664,7 @@ namespace CableBuilder
             this.dgvMemo.RowTemplate.Height = 23;
             this.dgvMemo.Size = new System.Drawing.Size(722, 130);
             this.dgvMemo.TabIndex = 65;
+            this.dgvMemo.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvMemo_DataBindingComplete);
             // 
             // btnSave
             // 

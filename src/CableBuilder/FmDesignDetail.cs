@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CableBuilder
@@ -119,12 +120,18 @@ namespace CableBuilder
             }
 
             dgvMemo.DataSource = dsMain.Tables[6];
+            picSection.Image = imgSection;
+        }
+
+        /// <summary>
+        /// 특기사항 열 모양 : 묶일 때마다 (Mono 는 핸들을 만들 때 열을 다시 만든다)
+        /// </summary>
+        private void dgvMemo_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             dgvMemo.Columns["CABLE_NUM"].Visible = dgvMemo.Columns["REV"].Visible = dgvMemo.Columns["SEQ"].Visible = false;
             dgvMemo.Columns["TITLE"].HeaderText = "항목";
             dgvMemo.Columns["MEMOS"].HeaderText = "내용";
             dgvMemo.Columns["MEMOS"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-
-            picSection.Image = imgSection;
         }
 
         /// <summary>
@@ -132,7 +139,13 @@ namespace CableBuilder
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            Validate();
+            foreach (Control ctl in tlpThick.Controls.Cast<Control>().Concat(tlpList.Controls.Cast<Control>()))
+            {
+                if (ctl.DataBindings.Count > 0)
+                {
+                    ctl.DataBindings[0].WriteValue();
+                }
+            }
             dgvMemo.EndEdit();
             for (int i = 0; i < dsMain.Tables.Count; i++)
             {

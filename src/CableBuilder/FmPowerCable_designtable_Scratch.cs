@@ -303,7 +303,7 @@ namespace CableBuilder
             set
             {
                 _insName = value;
-                _insName.Replace("X", "C");
+                _insName = _insName.Replace("X", "C");
                 tbCableName.Text = string.Format("{0} kV {1}{2}", CableName.Trim(), InsName.Trim(), SheathName.Trim());
             }
         }
@@ -324,8 +324,7 @@ namespace CableBuilder
             set
             {
                 float fKv = 0f;
-                float.TryParse(value, out fKv);
-                _CableName = string.Format("{0:0.##}", fKv * 0.6) + "/" + value.ToString();
+                _CableName = float.TryParse(value, out fKv) ? string.Format("{0:0.##}", fKv * 0.6) + "/" + value.ToString() : value.Replace("kV", "");
                 tbCableName.Text = string.Format("{0} kV {1}{2}", CableName.Trim(), InsName.Trim(), SheathName.Trim());
             }
         }
@@ -480,8 +479,6 @@ namespace CableBuilder
             pgbar.Value = 85;
             dataSetDesign.Tables.Add();
             bsDesign.DataSource = dataSetDesign.Tables[0];
-
-            dgvDesign.DataSource = bsDesign;
             #endregion
 
             pgbar.Value = 90;
@@ -493,6 +490,7 @@ namespace CableBuilder
             pgbar.Value = 94;
             MoMain.DesignSheet.dgvShow(iProcIdx);
 
+            dgvDesign.DataSource = bsDesign;
             pgbar.Value = 98;
             ConnectToGrid();
 
