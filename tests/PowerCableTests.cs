@@ -46,8 +46,10 @@ namespace CableBuilder.Tests
         public void Dispose()
         {
             Application.Idle -= Idle;
-            fm?.Dispose();
-            fmMain.Dispose();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                f.Dispose();
+            }
         }
 
         /// <summary>
@@ -91,15 +93,10 @@ namespace CableBuilder.Tests
         private static object Invoke(object o, string sMethod, params object[] args)
         {
             MethodInfo[] mis = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Where(m => m.Name == sMethod).ToArray();
-            MethodInfo mi = mis.FirstOrDefault(m => m.GetParameters().Length == args.Length) ?? mis[0];
+            MethodInfo mi = mis.FirstOrDefault(m => m.GetParameters().Length == args.Length) ?? mis.FirstOrDefault();
+            if (mi == null) throw new MissingMethodException(o.GetType().Name, sMethod);
             if (args.Length == 0 && mi.GetParameters().Length == 2) args = new object[] { o, EventArgs.Empty };
             return mi.Invoke(o, args);
-        }
-
-        private static void Shot(string sName)
-        {
-            Application.DoEvents();
-            System.Diagnostics.Process.Start("import", "-window root /tmp/t_" + sName + ".png").WaitForExit();
         }
 
         private void Select(string sCombo, string sText)
@@ -110,89 +107,181 @@ namespace CableBuilder.Tests
             cb.SelectedIndex = idx;
         }
 
-        [Fact]
-        public void Debug()
+        private DataTable Grid { get { return Field<DataSet>(fm, "dataSetDesign").Tables[0]; } }
+
+        private string[] Column(string sName) { return Grid.Rows.Cast<DataRow>().Select(dr => dr[sName].ToString()).ToArray(); }
+
+        private string Text(string sName) { return Field<Control>(fm, sName).Text; }
+
+        /// <summary>
+        /// 0.6/1kV 1C 95㎟ 구리 원형압축연선, XLPE 절연, PVC 시스 : 각 대화상자는 데이터가 정한 값 그대로 확인
+        /// </summary>
+        private void DesignOneCore(bool blSheath = true)
         {
-            fm.Show();
             Select("cmbSpec", "KS");
             Select("cmbKV", "0.6/1kV");
             Invoke(fm, "BtnSystemOK_Click");
-            Shot("1system");
+
             Select("cmbCondMaterial", "CU : 구리");
             Select("cmbCondSubGroups", "CC : 원형 압축연선 2종");
             Select("cmbCores", "1C");
             Select("cmbSize", "95");
-            quDialog.Enqueue(f => { Shot("2conddlg"); Invoke(f, "btnOK_Click"); });
+            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
             Invoke(fm, "BtnCondMainOK_Click");
-            Shot("2cond");
-            Console.WriteLine(string.Join(",", Field<ComboBox>(fm, "cmbInsMainGroup").Items.Cast<object>()));
-            quDialog.Enqueue(f => { Shot("3insdlg"); Invoke(f, "BtnInsOK_Click"); });
+
+            quDialog.Enqueue(f => Invoke(f, "BtnInsOK_Click"));
             Select("cmbInsMainGroup", "X : XLPE");
-            Shot("3ins");
-            foreach (DataRow dr in Field<DataSet>(fm, "dataSetDesign").Tables[0].Rows) Console.WriteLine(string.Join(" | ", dr.ItemArray));
-            Console.WriteLine(Field<Label>(fm, "LaZCableDia").Text);
-            Invoke(fm, "DataSave");
-            Console.WriteLine(string.Join("|", lstMessage));
-            Console.WriteLine(Field<TextBox>(fm, "tbCableNum").Text + " " + Field<TextBox>(fm, "tbRev").Text);
-            Shot("5saved");
-            Invoke(fm, "submnuRevAdd_Click");
-            Console.WriteLine(string.Join("|", lstMessage));
-            Console.WriteLine(Field<TextBox>(fm, "tbCableNum").Text + " " + Field<TextBox>(fm, "tbRev").Text);
-            quDialog.Enqueue(f => { Shot("6open"); Invoke(f, "btnOK_Click"); });
-            Invoke(fm, "DataLoad");
-            Shot("6loaded");
-            foreach (DataRow dr in Field<DataSet>(fm, "dataSetDesign").Tables[0].Rows) Console.WriteLine(string.Join(" | ", dr.ItemArray));
-            Console.WriteLine(string.Join("|", lstMessage));
-            Invoke(fm, "DesignDetail");
-            FmDesignDetail fd = (FmDesignDetail)Application.OpenForms["FmDesignDetail"];
-            Field<TextBox>(fd, "tbIDS_MAX_LEN").Text = "0.9";
-            Field<TextBox>(fd, "tbCOND_RES").Text = "0.193";
-            Field<DataSet>(fd, "dsMain").Tables[6].Rows.Add(null, null, null, "색별", "흑색");
-            Shot("7detail");
-            Invoke(fd, "btnSave_Click");
-            fd.Close();
-            Console.WriteLine(string.Join("|", lstMessage));
-            string sFile = Path.Combine(Path.GetTempPath(), "설계표_test.xlsx");
-            File.Delete(sFile);
-            Invoke(fm, "dataGridView_ExportToExcel", sFile, Field<DataGridView>(fm, "dgvDesign"));
-            Console.WriteLine(new FileInfo(sFile).Length);
-            quDialog.Enqueue(f => { Shot("8code"); Invoke(f, "btnOK_Click"); });
-            Invoke(fm, "btnCableCodeMake_Click");
-            Console.WriteLine(string.Join("|", lstMessage));
-            Console.WriteLine(Field<TextBox>(fm, "tbCableCode").Text + " / " + Field<TextBox>(fm, "tbCableName").Text);
-            Invoke(fm, "btnProcCancel_Click");
-            foreach (DataRow dr in Field<DataSet>(fm, "dataSetDesign").Tables[0].Rows) Console.WriteLine("undo: " + string.Join(" | ", dr.ItemArray));
-            Shot("9undo");
-            Invoke(fm, "btnRef_Click");
-            Shot("10ref");
-            var fr = (CableBuilder.Forms.FmRef)Application.OpenForms["FmRef"];
-            string sRef = Path.Combine(Path.GetTempPath(), "입력정보_test.xlsx");
-            Invoke(fr, "dataGridView_ExportToExcel", sRef, fr.dgvShow);
-            Console.WriteLine("ref " + new FileInfo(sRef).Length);
-            Message m = new Message();
-            Invoke(fm, "ProcessCmdKey", m, Keys.Control | Keys.F12);
-            Invoke(fm, "tsmnuUpdateInfo_Click");
-            Invoke(fm, "tsmnuHelp_Click");
-            Shot("11misc");
-            quDialog.Enqueue(f => { Shot("12pref"); f.Close(); });
-            Invoke(fm, "tsbtnPreferences_Click");
-            Invoke(fm, "tsbErpCon_Click");
-            Invoke(fm, "tsmUserManage_Click");
-            Invoke(fm, "btnRedesign_Click");
-            Console.WriteLine("new: " + Field<DataSet>(fm, "dataSetDesign").Tables[0].Rows.Count + " " + Field<DataSet>(fm, "dataSetDesign").Tables.Count);
-            Invoke(fm, "DataSave");
-            Console.WriteLine(string.Join("|", lstMessage));
-            Shot("13new");
-            Console.WriteLine(string.Join("|", lstMessage));
+
+            if (blSheath)
+            {
+                quDialog.Enqueue(f => Invoke(f, "btnSthOK_Click"));
+                Select("cmbSthMainGroup", "V : PVC");
+            }
         }
 
         [Fact]
-        public void Opens()
+        public void DesignedCableHasTheLayersTheDataImplies()
         {
-            Assert.NotNull(fm);
-            Console.WriteLine(fm.Font + " " + fm.CurrentAutoScaleDimensions + " " + fm.AutoScaleDimensions);
-            Console.WriteLine(Field(fm, "GpConductor") is Control c ? c.Bounds.ToString() : "");
-            Console.WriteLine(((Control)Field(fm, "cmbSize")).Bounds + " " + ((Control)Field(fm, "BtnCondMainOK")).Bounds);
+            DesignOneCore();
+
+            // Cond_CU_KS CC 95 : 19/2.52, DNom 11.5, 구리 8.89 / Ins_X_KS L 95 : 1.1, 0.92 / Sth_V_KS : MAX(0.035·(11.0+2·1.1)+1.0, 1.4) = 1.5, 1.50
+            Assert.Equal(new[] { "C", "C", "I", "SH" }, Column("공정코드"));
+            Assert.Equal(new[] { "2.52", "n2=12..19/2.52", "XLPE 90°C 저압용", "PVC ST2 90°C" }, Column("규격"));
+            Assert.Equal(new[] { "0", "0", "1.1", "1.5" }, Column("층두께"));
+            Assert.Equal(new[] { "2.52", "11.5", "13.7", "16.7" }, Column("외경"));
+            Assert.StartsWith("16.7/", Text("LaZCableDia"));
+            Assert.Equal("0.6/1 kV CV", Text("tbCableName"));
+            Assert.Equal("1C X 95SQMM", Text("tbCableSpec"));
+
+            double dWeight = Grid.Rows.Cast<DataRow>().Sum(dr => Convert.ToDouble(dr["소요량"]));
+            double dData = 95 * 8.89 + Math.PI / 4 * ((13.7 * 13.7 - 11.5 * 11.5) * 0.92 + (16.7 * 16.7 - 13.7 * 13.7) * 1.50);
+            Assert.InRange(dWeight, dData * 0.95, dData * 1.05);
+            Assert.NotNull(Field<PictureBox>(fm, "picDesignImg").Image);
+        }
+
+        [Fact]
+        public void SavedDesignLoadsBackTheSame()
+        {
+            DesignOneCore();
+            Invoke(fm, "DataSave");
+            string sNum = Text("tbCableNum");
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "P001", sNum);
+            Assert.Equal("A", Text("tbRev"));
+            object[][] rows = Grid.Rows.Cast<DataRow>().Select(dr => dr.ItemArray).ToArray();
+
+            Invoke(fm, "btnRedesign_Click");
+            Assert.Equal(0, Grid.Rows.Count);
+            Assert.Equal("", Text("tbCableName"));
+
+            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
+            Invoke(fm, "DataLoad");
+
+            Assert.Equal(rows, Grid.Rows.Cast<DataRow>().Select(dr => dr.ItemArray).ToArray());
+            Assert.Equal(sNum + "|A|0.6/1 kV CV|1C X 95SQMM", string.Join("|", Text("tbCableNum"), Text("tbRev"), Text("tbCableName"), Text("tbCableSpec")));
+
+            // 불러온 설계도 이어서 고칠 수 있다 : 공정 취소는 마지막 층(시스)을 뺀다
+            Invoke(fm, "btnProcCancel_Click");
+            Assert.Equal(new[] { "C", "C", "I" }, Column("공정코드"));
+        }
+
+        [Fact]
+        public void RevisionTakesTheNextLetter()
+        {
+            DesignOneCore();
+            Invoke(fm, "DataSave");
+            Invoke(fm, "submnuRevAdd_Click");
+            Invoke(fm, "submnuRevAdd_Click");
+
+            Assert.Equal("C", Text("tbRev"));
+            Assert.All(Column("리비젼"), s => Assert.Equal("C", s));
+            FmOpenData fo = new FmOpenData();
+            Invoke(fo, "FmOpenData_Load");
+            Assert.Equal(new[] { "C", "B", "A" }, Field<DataGridView>(fo, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["REV"].Value.ToString()).ToArray());
+            fo.Dispose();
+        }
+
+        [Fact]
+        public void UndoRemovesTheLastLayer()
+        {
+            DesignOneCore(false);
+            Assert.Equal(new[] { "C", "C", "I" }, Column("공정코드"));
+
+            Invoke(fm, "btnProcCancel_Click");
+
+            Assert.Equal(new[] { "C", "C" }, Column("공정코드"));
+            Assert.StartsWith("11.5/", Text("LaZCableDia"));
+            Assert.True(Field<Control>(fm, "GpInsulation").Enabled);
+        }
+
+        [Fact]
+        public void ExcelExportWritesTheDesignRows()
+        {
+            DesignOneCore();
+            Invoke(fm, "DataSave");
+
+            Invoke(fm, "DesignDetail");
+            FmDesignDetail fd = (FmDesignDetail)Application.OpenForms["FmDesignDetail"];
+            Field<TextBox>(fd, "tbINS_MIN_LEN").Text = "0.89";
+            Field<TextBox>(fd, "tbCOND_RES").Text = "0.193";
+            Field<DataSet>(fd, "dsMain").Tables[6].Rows.Add(null, null, null, "색별", "흑색");
+            Invoke(fd, "btnSave_Click");
+            fd.Close();
+
+            string sFile = Path.Combine(Path.GetTempPath(), "설계표_" + Guid.NewGuid() + ".xlsx");
+            Assert.True((bool)Invoke(fm, "dataGridView_ExportToExcel", sFile, Field<DataGridView>(fm, "dgvDesign")));
+
+            using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook(sFile))
+            {
+                ClosedXML.Excel.IXLWorksheet ws = wb.Worksheet(1);
+                Assert.Equal("0.6/1 kV CV", ws.Cell("D5").GetString());
+                Assert.Equal(new[] { "신선", "연선", "절연", "시스" }, Enumerable.Range(11, 4).Select(r => ws.Cell(r, 1).GetString()).ToArray());
+                Assert.Equal(new[] { "2.52", "11.5", "13.7", "16.7" }, Enumerable.Range(11, 4).Select(r => ws.Cell(r, 13).GetString()).ToArray());
+                Assert.Equal("0.89", ws.Cell("E35").GetString());
+                Assert.Equal("0.193", ws.Cell("R31").GetString());
+                Assert.Equal("색별|흑색", ws.Cell("A38").GetString() + "|" + ws.Cell("D38").GetString());
+                Assert.Equal(1, ws.Pictures.Count);
+            }
+            File.Delete(sFile);
+        }
+
+        [Fact]
+        public void TrialUserIsRefusedErpLink()
+        {
+            DesignOneCore();
+            Invoke(fm, "DataSave");
+            lstMessage.Clear();
+
+            Invoke(fm, "tsbErpCon_Click");
+
+            Assert.Equal(new[] { "구매후 이용가능합니다." }, lstMessage);
+            Assert.Null(Application.OpenForms["FmCableCodeMake"]);
+        }
+
+        [Fact]
+        public void SavingWithNoDesignIsRefused()
+        {
+            Invoke(fm, "DataSave");
+
+            Assert.Equal(new[] { "케이블 명칭을 입력하신후 저장하세요" }, lstMessage);
+            Assert.Equal("", Text("tbCableNum"));
+        }
+
+        /// <summary>
+        /// 케이블코드 : 코드 규칙대로 (구분 품명 분류 - 단면적 선심수 SEQ - 제상품 색상 포장), 같은 앞자리의 다음 코드는 SEQ 가 늘어난다
+        /// </summary>
+        [Fact]
+        public void CableCodeFollowsTheRuleAndNumbersTheSeries()
+        {
+            DesignOneCore();
+            Invoke(fm, "DataSave");
+            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
+            Invoke(fm, "btnCableCodeMake_Click");
+            Assert.Equal("PCVL-000950101-1BKD", Text("tbCableCode"));
+
+            Invoke(fm, "submnuRevAdd_Click");
+            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
+            Invoke(fm, "btnCableCodeMake_Click");
+            Assert.Equal("PCVL-000950102-1BKD", Text("tbCableCode"));
         }
     }
 }
