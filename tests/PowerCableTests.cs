@@ -139,6 +139,89 @@ namespace CableBuilder.Tests
             }
         }
 
+        private static void Shot(string sName)
+        {
+            Application.DoEvents();
+            System.Diagnostics.Process.Start("import", "-window root /tmp/t_" + sName + ".png").WaitForExit();
+        }
+
+        private void Dump(string s)
+        {
+            Console.WriteLine("== " + s + " " + Text("LaZCableDia") + " msgs: " + string.Join("|", lstMessage));
+            lstMessage.Clear();
+            foreach (DataRow dr in Grid.Rows) Console.WriteLine(string.Join(" | ", dr.ItemArray.Take(16)));
+        }
+
+        private static IEnumerable<Control> All(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (Control g in All(k)) yield return g; } }
+
+        [Fact]
+        public void DebugSaveDialog()
+        {
+            DesignOneCore(false);
+            Invoke(fm, "DataSave");
+            quDialog.Enqueue(f => {
+                Console.WriteLine("dialog " + f.GetType().FullName + " " + f.Text);
+                foreach (Control c in All(f)) Console.WriteLine("  " + c.GetType().Name + " " + c.Name + " [" + c.Text + "]");
+                ComboBox cb = All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                cb.Text = "/tmp/설계표_gui.xlsx";
+                Shot("e1save");
+                All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("저장")).PerformClick();
+            });
+            Invoke(fm, "tsbtnSave_Click");
+            Console.WriteLine(string.Join("|", lstMessage));
+            Console.WriteLine(File.Exists("/tmp/설계표_gui.xlsx"));
+        }
+
+        [Fact]
+        public void DebugAll()
+        {
+            Select("cmbSpec", "KS");
+            Select("cmbKV", "6/10kV");
+            Invoke(fm, "BtnSystemOK_Click");
+            Select("cmbCondMaterial", "CU : 구리");
+            Select("cmbCondSubGroups", "CC : 원형 압축연선 2종");
+            Select("cmbCores", "3C");
+            Select("cmbSize", "95");
+            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
+            Invoke(fm, "BtnCondMainOK_Click");
+            Dump("cond");
+            quDialog.Enqueue(f => { Shot("d1tape"); Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbCondBinder").SelectedIndex = 1;
+            Dump("binder");
+            quDialog.Enqueue(f => Invoke(f, "BtnInsOK_Click"));
+            Select("cmbInsMainGroup", "X : XLPE");
+            Dump("ins");
+            quDialog.Enqueue(f => { Shot("d2bed"); Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbShieldBed").SelectedIndex = 1;
+            Dump("shieldbed");
+            quDialog.Enqueue(f => { Shot("d3shield"); Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbShield").SelectedIndex = 1;
+            Dump("shield");
+            quDialog.Enqueue(f => { Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbShieldBind").SelectedIndex = 1;
+            Dump("shieldbind");
+            Shot("d4");
+            quDialog.Enqueue(f => { Shot("d5unit"); Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cbInstersticeType").SelectedIndex = 1;
+            Dump("unit");
+            quDialog.Enqueue(f => { Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbUnitBinder").SelectedIndex = 1;
+            Dump("unitbinder");
+            quDialog.Enqueue(f => { Shot("d6armbed"); Invoke(f, "btnSthOK_Click"); });
+            Field<ComboBox>(fm, "cmbArmBed").SelectedIndex = 2;
+            Dump("armbed");
+            quDialog.Enqueue(f => { Shot("d7arm"); Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbArmStyle").SelectedIndex = 1;
+            Dump("armour");
+            quDialog.Enqueue(f => { Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbArmBind").SelectedIndex = 1;
+            Dump("armbind");
+            quDialog.Enqueue(f => { Invoke(f, "btnSthOK_Click"); });
+            Select("cmbSthMainGroup", "V : PVC");
+            Dump("sheath");
+            Shot("d8");
+        }
+
         [Fact]
         public void DesignedCableHasTheLayersTheDataImplies()
         {
@@ -264,6 +347,29 @@ namespace CableBuilder.Tests
 
             Assert.Equal(new[] { "케이블 명칭을 입력하신후 저장하세요" }, lstMessage);
             Assert.Equal("", Text("tbCableNum"));
+        }
+
+        /// <summary>
+        /// 입력정보 (Ctrl+F11) : 공정마다 입력한 값, 엑셀로 내보내기
+        /// </summary>
+        [Fact]
+        public void InputDataListsTheStepsAndExports()
+        {
+            DesignOneCore(false);
+            Message msg = new Message();
+            Invoke(fm, "ProcessCmdKey", msg, Keys.Control | Keys.F11);
+
+            CableBuilder.Forms.FmRef fr = (CableBuilder.Forms.FmRef)Application.OpenForms["FmRef"];
+            string[] sSteps = fr.dataset.Tables[0].Select("구분 = '1'").Select(dr => dr["입력정보"].ToString()).ToArray();
+            Assert.Equal(new[] { "★시스템 정보", "★도체", "★절연체" }, sSteps);
+
+            string sFile = Path.Combine(Path.GetTempPath(), "입력정보_" + Guid.NewGuid() + ".xlsx");
+            Invoke(fr, "dataGridView_ExportToExcel", sFile, fr.dgvShow);
+            using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook(sFile))
+            {
+                Assert.Contains(wb.Worksheet(1).CellsUsed(), c => c.GetString() == "★절연체");
+            }
+            File.Delete(sFile);
         }
 
         /// <summary>
