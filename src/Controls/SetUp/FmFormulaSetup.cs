@@ -25,6 +25,7 @@ namespace CableBuilder.Forms.Setup
 
         private string sForula = string.Empty;
         private string sYN = string.Empty;
+        private string sFType = "BAS";
         private EmTable emtable = EmTable.NoTable;
         private enum EmTable
         {
@@ -60,6 +61,10 @@ namespace CableBuilder.Forms.Setup
                 {
                     case "BAS_FORMULA":
                         emtable = EmTable.BAS_FORMULA;
+                        break;
+                    case "BAS_EXC_FORMULA":
+                        emtable = EmTable.BAS_FORMULA;
+                        sFType = "EXC";
                         break;
                     case "BAS_DESIGN_COEFF":
                         emtable = EmTable.BAS_DESIGN_COEFF;
@@ -344,7 +349,7 @@ namespace CableBuilder.Forms.Setup
                     dr["CODE"] = cbProcName.SelectedValue.ToString();
                     dr["F_NAME"] = sForula;
                     dr["F_USE"] = sYN;
-                    dr["F_TYPE"] = "BAS";
+                    dr["F_TYPE"] = sFType;
 
                     if (iSelCell == 0)
                     {
@@ -545,7 +550,7 @@ namespace CableBuilder.Forms.Setup
         {
             lbProcName.Text = "공정명";
             cbProcName.SelectedValueChanged -= cbProcName_SelectedValueChanged;
-            cbProcName.DataSource = HardCoding.ProcNameList("ALL");
+            cbProcName.DataSource = HardCoding.ProcNameList(sFType == "EXC" ? "T" : "ALL");
             cbProcName.DisplayMember = "Value";
             cbProcName.ValueMember = "Key";
             cbProcName.SelectedValueChanged += cbProcName_SelectedValueChanged;
@@ -672,7 +677,7 @@ namespace CableBuilder.Forms.Setup
                     if (!string.IsNullOrEmpty(cbYn.Text))
                         htParam.Add("사용유무", cbYn.Text);
 
-                    htParam.Add("계산식타입", "BAS");
+                    htParam.Add("계산식타입", sFType);
 
                     iCnt += ifdbcon.getSearch_BAS_FORMULA(htParam);
                     break;

@@ -49,6 +49,10 @@ namespace CableBuilder
 		private ccAddButton btnAddMat;
 		private System.Windows.Forms.TextBox tbWireFactor;
 		private System.Windows.Forms.Label label15;
+		internal System.Windows.Forms.Label Label11;
+		internal System.Windows.Forms.ComboBox cmbCoverage;
+		internal System.Windows.Forms.Label Label6;
+		internal System.Windows.Forms.TextBox tbTotalArea;
 
 		InterfaceDBConnect ifdbCon = new clDBConnect();
 		HardCoding.emProc_Code emPCode = HardCoding.emProc_Code.ALL;
@@ -66,7 +70,9 @@ namespace CableBuilder
 		{
 			//This call is required by the Windows Form Designer.
 			InitializeComponent();
+			ifdbCon.OLEdbCon();
 			this.iConCnt = iConCnts;
+			CWire = new csConcentricWire(sPcd, iConCnts);
 		}
 
 		public FmWireArmour(String sProcCode, int iConCnts)
@@ -103,8 +109,12 @@ namespace CableBuilder
 			InnerDia = MoMain.ZCable[iConCnt].OuterDia;
 			FID = MoMain.ZCable[iConCnt].FictiDia;
 
-			switch (MoMain.ZCable[iConCnt].Cores)
+			switch (sPcd == "ST1" ? "ST1" : MoMain.ZCable[iConCnt].Cores)
 			{
+				case "ST1":
+					Materials = new string[] { MoMain.CS("Annealed Copper Wire//연동선") };
+					CWire.Density = 8.89f;
+					break;
 				case "1C":
 					Materials = new string[] { MoMain.CS("Aluminum Wire//알루미늄선") };
 					CWire.Density = 2.7f;
@@ -115,6 +125,7 @@ namespace CableBuilder
 					break;
 			}
 
+			MoMain.ew.Load_ShieldCoverage(cmbCoverage, 0);
 			MoMain.ew.Load(cmbMaterial, Materials, 0);
 
 			tbPitchSpecified.Text = CWire.SpecifiedPitch().Specified();
@@ -252,9 +263,15 @@ namespace CableBuilder
 
 			string WireSelDia = MoMain.ew.Sel(FID, "10=0.8 15=1.25 25=1.6 35=2.0 60=2.5 else=3.15");
 
+			if (sPcd == "ST1")
+			{
+				WireDias = "0.5 0.6 0.8 1.0 1.2 1.6".Split(' ');
+				WireSelDia = MoMain.ew.Sel(FID, "20=0.6 40=0.8 else=1.0");
+			}
+
 			int SelNo = Array.IndexOf(WireDias, WireSelDia);
 
-			tbDensity.Text = "";
+			tbDensity.Text = CWire.Density.ToString();
 
 			MoMain.ew.Load(cmbWireDia, WireDias, SelNo);
 
@@ -267,11 +284,19 @@ namespace CableBuilder
 			float WireDia = Convert.ToSingle(WireDias[_with]);
 			float ucCd = InnerDia + WireDia;
 
-			int WireNo = Convert.ToInt32((3.14f * ucCd / (WireDia * 1.06f)) * 0.95f);
+			float fRate = cmbCoverage.Text.EndsWith("%") ? MoMain.Val(cmbCoverage.Text) / 100f : 0.95f;
+			int WireNo = Convert.ToInt32((3.14f * ucCd / (WireDia * 1.06f)) * fRate);
 			float Coverage = (float)(Math.Round((double)(WireNo * WireDia * 1.06f / (3.14f * ucCd) * 100f)));
 
 			MoMain.ew.Write(tbWireNbrs, WireNo.ToString(), true);
 			MoMain.ew.Write(tbCircCoverage, Coverage.ToString() + "%", true);
+			MoMain.ew.Write(tbTotalArea, Math.Round(WireNo * Math.PI / 4 * WireDia * WireDia, 2).ToString(), true);
+		}
+
+		private void cmbCoverage_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (cmbWireDia.SelectedIndex >= 0)
+				cmbWireDia_SelectedIndexChanged(cmbWireDia, e);
 		}
 
 		private void btnSthOK_Click(object sender, System.EventArgs e)
@@ -393,6 +418,10 @@ namespace CableBuilder
 			this.tbWireFactor = new System.Windows.Forms.TextBox();
 			this.label15 = new System.Windows.Forms.Label();
 			this.btnAddMat = new ccAddButton();
+			this.Label11 = new System.Windows.Forms.Label();
+			this.cmbCoverage = new System.Windows.Forms.ComboBox();
+			this.Label6 = new System.Windows.Forms.Label();
+			this.tbTotalArea = new System.Windows.Forms.TextBox();
 			this.SuspendLayout();
 			// 
 			// BtnCancel
@@ -719,12 +748,58 @@ namespace CableBuilder
 			this.btnAddMat.UseVisualStyleBackColor = false;
 			this.btnAddMat.Click += new System.EventHandler(this.btnAddMat_Click);
 			// 
+			// Label11
+			// 
+			this.Label11.AutoSize = true;
+			this.Label11.BackColor = System.Drawing.Color.Transparent;
+			this.Label11.ForeColor = System.Drawing.Color.DimGray;
+			this.Label11.Location = new System.Drawing.Point(29, 134);
+			this.Label11.Name = "Label11";
+			this.Label11.Size = new System.Drawing.Size(57, 12);
+			this.Label11.TabIndex = 166;
+			this.Label11.Tag = "점유율";
+			this.Label11.Text = "Coverage";
+			// 
+			// cmbCoverage
+			// 
+			this.cmbCoverage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmbCoverage.FormattingEnabled = true;
+			this.cmbCoverage.Location = new System.Drawing.Point(31, 151);
+			this.cmbCoverage.Name = "cmbCoverage";
+			this.cmbCoverage.Size = new System.Drawing.Size(55, 20);
+			this.cmbCoverage.TabIndex = 167;
+			this.cmbCoverage.SelectedIndexChanged += new System.EventHandler(this.cmbCoverage_SelectedIndexChanged);
+			// 
+			// Label6
+			// 
+			this.Label6.AutoSize = true;
+			this.Label6.BackColor = System.Drawing.Color.Transparent;
+			this.Label6.ForeColor = System.Drawing.Color.DimGray;
+			this.Label6.Location = new System.Drawing.Point(29, 183);
+			this.Label6.Name = "Label6";
+			this.Label6.Size = new System.Drawing.Size(63, 12);
+			this.Label6.TabIndex = 168;
+			this.Label6.Tag = "단면적";
+			this.Label6.Text = "Total Area";
+			// 
+			// tbTotalArea
+			// 
+			this.tbTotalArea.Location = new System.Drawing.Point(92, 179);
+			this.tbTotalArea.Name = "tbTotalArea";
+			this.tbTotalArea.ReadOnly = true;
+			this.tbTotalArea.Size = new System.Drawing.Size(62, 21);
+			this.tbTotalArea.TabIndex = 169;
+			// 
 			// FmWireArmour
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackgroundImage = CableBuilder.Properties.Resources.메뉴배경;
 			this.ClientSize = new System.Drawing.Size(574, 295);
+			this.Controls.Add(this.tbTotalArea);
+			this.Controls.Add(this.Label6);
+			this.Controls.Add(this.cmbCoverage);
+			this.Controls.Add(this.Label11);
 			this.Controls.Add(this.tbWireFactor);
 			this.Controls.Add(this.label15);
 			this.Controls.Add(this.btnAddMat);
