@@ -153,6 +153,19 @@ namespace CableBuilder
 
         private void BtnPitch_Click(object sender, EventArgs e)
         {
+            Hashtable inputHash = objMainParam[iProcIdx] == null ? new Hashtable() : (Hashtable)objMainParam[iProcIdx];
+
+            FmPitch fmPitch = new FmPitch();
+            fmPitch.Text = MoMain.CS("Unit Pitch//연합 피치");
+            fmPitch.PitchSpecified = MoMain.ZCable[iConCnt].sUnit_pitch;
+            fmPitch.DesignPitch = MoMain.ZCable[iConCnt].Unit_pitch;
+            if (fmPitch.ShowDialog(this) != DialogResult.OK) return;
+
+            MoMain.ZCable[iConCnt].Unit_pitch = fmPitch.DesignPitch;
+            MoMain.ZCable[iConCnt].sUnit_pitch = fmPitch.PitchSpecified;
+            MoMain.DesignSheet.WriteMemo("Unit Pitch//연합 피치", fmPitch.PitchText());
+            InputDel_Pitch(inputHash, fmPitch, "[연합피치] ", InputDel.Add);
+            objMainParam[iProcIdx] = inputHash;
         }
 
         private void cmbUnitBinder_SelectedIndexChanged(object sender, EventArgs e)
