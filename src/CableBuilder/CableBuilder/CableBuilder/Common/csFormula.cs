@@ -25,15 +25,6 @@ namespace CableBuilder
         private Range range;
         #endregion
 
-        public csFormula()
-        {
-            //계산식 연산용 엑셀 (A1 셀)
-            excelApp = new Microsoft.Office.Interop.Excel.Application();
-            wb = excelApp.Workbooks.Add(Type.Missing);
-            workSheet = (Worksheet)wb.ActiveSheet;
-            range = workSheet.get_Range("A1", "A1");
-        }
-
         #region 속성
         public Dictionary<string, string> CableCode { get => _CableCode; }
 
