@@ -1910,13 +1910,17 @@ namespace CableBuilder {
 
             if (sSeq != "-1" && sSeq != "0" & sSeq != "")
             {
-                DataRow[] drSearch = dtItemListTable.Select("ID = '" + (sId ?? "").Replace("'", "''") + "' AND SEQ = '" + (sSeq ?? "").Replace("'", "''") + "'");
+                string sFilter = "ID = '" + (sId ?? "").Replace("'", "''") + "' AND SEQ = '" + (sSeq ?? "").Replace("'", "''") + "'";
+                //BAS_ITEM 목록(getSearch_Material)에는 ID가 없다 : 사용자 자재는 순번(sId), 기본 자재(sId = "")는 품목명(sSeq)으로 찾는다
+                if (!dtItemListTable.Columns.Contains("ID"))
+                    sFilter = sId == "" ? "ITEM_NAME = '" + sSeq.Replace("'", "''") + "'" : "SEQ = '" + sId.Replace("'", "''") + "'";
+                DataRow[] drSearch = dtItemListTable.Select(sFilter);
 
                 if (drSearch.Length != 0)
                 {
                     double dTmp = 0;
                     htTmp.Add("ITEM_NAME", drSearch[0]["ITEM_NAME"].ToString());
-                    htTmp.Add("SEQ", sSeq);
+                    htTmp.Add("SEQ", drSearch[0]["SEQ"].ToString());
                     double.TryParse(drSearch[0]["UNIT_PRICE"].ToString() , out dTmp);
                     htTmp.Add("UNIT_PRICE",  dTmp);
                 }

@@ -1,0 +1,215 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CableBuilder.Tests
+{
+    /// <summary>
+    /// 층 설계 창 : FmPowerCable 이 여는 대로 열고 사용자처럼 채운다 (임시 DATA 폴더의 로컬 DB, 실행 폴더의 DB 파일)
+    /// </summary>
+    public class DialogTests : IDisposable
+    {
+        private readonly string sOldServer = HardCoding.sServerName;
+        private readonly string sDir = Path.Combine(Path.GetTempPath(), "cbdlg" + Guid.NewGuid().ToString("N"));
+        /// <summary>뜬 메시지 상자의 내용 (닫는다)</summary>
+        private readonly List<string> lstBoxes = new List<string>();
+        private readonly Timer tmBoxes = new Timer { Interval = 50 };
+
+        public DialogTests()
+        {
+            tmBoxes.Tick += (s, e) =>
+            {
+                foreach (Form fm in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    lstBoxes.Add(fm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fm).ToString());
+                    fm.Close();
+                }
+            };
+            tmBoxes.Start();
+
+            Assert.NotNull(MoMain.Formula);
+            HardCoding.sServerName = sDir;
+            InterfaceDBConnect db = new clDBConnect();
+            db.CableFixDbCheck();
+            db.DataBasePatch();
+            MoMain.Formula = new csFormula();
+
+            MoMain.DB = new csDataBase();
+            MoMain.DesignSheet = new FmDesignSheet { DesignDataSet = new DataSet() };
+            MoMain.ZCable = new[] { new csZCable { BaseSpec = "KS", SystemKV = 0.6f, Cores = "1C", CoreNbrs = 1, TwistFactor = 1, iCondType = 1 } };
+        }
+
+        public void Dispose()
+        {
+            tmBoxes.Dispose();
+            HardCoding.sServerName = sOldServer;
+            Directory.Delete(sDir, true);
+        }
+
+        /// <summary>
+        /// 창을 모달로 열고, 보이면 fill 로 채운다 (fill 이 확인/취소를 누른다)
+        /// </summary>
+        private DialogResult Run(Form fm, Action fill)
+        {
+            Timer tm = new Timer { Interval = 50 };
+            tm.Tick += (s, e) =>
+            {
+                if (!fm.Visible) return;
+                tm.Stop();
+                fill();
+            };
+            tm.Start();
+            try { return fm.ShowDialog(); }
+            finally { tm.Dispose(); }
+        }
+
+        private static T Ctl<T>(Form fm, string sName) where T : Control
+        {
+            return (T)fm.Controls.Find(sName, true).Single();
+        }
+
+        private static void Click(Form fm, string sName)
+        {
+            fm.GetType().GetMethod(sName + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
+        }
+
+        /// <summary>설계표 행 : "공정/자재종류/규격/층두께/외경/단위수/소요량"</summary>
+        private static string[] Rows()
+        {
+            MoMain.DesignSheet.dgvShow(0);
+            return MoMain.DesignSheet.DesignDataSet.Tables[0].Rows.Cast<DataRow>()
+                .Select(r => string.Join("/", r["공정"], r["자재종류"], r["규격"], r["층두께"], r["외경"], r["단위수"], r["소요량"])).ToArray();
+        }
+
+        [Fact]
+        public void BinderTapeGivesTheDiameterOverTheTape()
+        {
+            MoMain.ZCable[0].OuterDia = 9.0f;
+            FmTaping fm = new FmTaping("CA", 0, false) { DefaultIndex = 2 };
+
+            string sTape = null;
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                sTape = Ctl<ComboBox>(fm, "cbUserTape").Text + " " + Ctl<TextBox>(fm, "tbThick").Text + "t " + Ctl<ComboBox>(fm, "cmbTapingDetail").Text
+                    + " " + Ctl<TextBox>(fm, "tbWidth").Text + "w";
+                Ctl<Button>(fm, "BtnOK").PerformClick();
+            }));
+
+            csTaping bind = fm.SelectedTape;
+            MoMain.ZCable[0].sProcCode = "CA";
+            bind.Design();
+            Assert.Equal("내도 테이프 0.12t 1/4 Overlap 24w", sTape);
+            Assert.Equal(9.36f, bind.OuterDia, 3);
+            Assert.Empty(lstBoxes);
+        }
+        [Fact]
+        public void TypedExcelFormulaIsComputedIntoTheTapeThickness()
+        {
+            MoMain.ZCable[0].OuterDia = 9.0f;
+            FmTaping fm = new FmTaping("CA", 0, false);
+
+            string sThick = null;
+            Run(fm, () =>
+            {
+                Ctl<TextBox>(fm, "tbExcFormulaThickness").Text = "ROUND(외경*0.02,2)+MAX(0.01,0.02)";
+                Click(fm, "btnThicknessFormula");
+                sThick = Ctl<TextBox>(fm, "tbThick").Text;
+                fm.Close();
+            });
+
+            Assert.Equal("0.2", sThick);
+            Assert.Equal(new[] { "적용되었습니다." }, lstBoxes);
+        }
+
+        [Fact]
+        public void TapeWithoutThicknessIsRefused()
+        {
+            MoMain.ZCable[0].OuterDia = 9.0f;
+            FmTaping fm = new FmTaping("CA", 0, false);
+
+            bool bOpen = false;
+            Assert.Equal(DialogResult.Cancel, Run(fm, () =>
+            {
+                Ctl<TextBox>(fm, "tbThick").Text = "";
+                Ctl<Button>(fm, "BtnOK").PerformClick();
+                bOpen = fm.Visible && fm.DialogResult == DialogResult.None;
+                Ctl<Button>(fm, "BtnCancel").PerformClick();
+            }));
+
+            Assert.True(bOpen);
+            Assert.Equal(new[] { "테이프두께값이 잘못되었습니다.\n" }, lstBoxes);
+        }
+
+        [Fact]
+        public void ProcessFormulaInUseIsTheDialogsDefaultAndAnotherCanBePicked()
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add();
+            InterfaceDBConnect db = new clDBConnect();
+            db.OLEdbCon();
+            db.DsAllTable(ds);
+            db.getSearch_BAS_FORMULA(new Hashtable());
+            ds.Tables[0].Rows.Add("CA1", null, "테이프두께*테이프폭", "N", "BAS");
+            ds.Tables[0].Rows.Add("CA1", null, "테이프두께*외경*3.14*비중", "Y", "BAS");
+            ds.Tables[0].Rows.Add("I01", null, "절연두께*2", "Y", "BAS");
+            db.setSave_BAS_FORMULA();
+
+            MoMain.ZCable[0].OuterDia = 9.0f;
+            FmTaping fm = new FmTaping("CA", 0, false);
+            string sDefault = Ctl<TextBox>(fm, "tbFormula").Text;
+
+            Form fmPick = null;
+            Run(fm, () =>
+            {
+                Timer tm = new Timer { Interval = 50 };
+                tm.Tick += (s, e) =>
+                {
+                    fmPick = Application.OpenForms["FmFormulaProcSetup"];
+                    if (fmPick == null || !fmPick.Visible) return;
+                    tm.Dispose();
+                    ComboBox cb = Ctl<ComboBox>(fmPick, "cbFormula");
+                    cb.SelectedIndex = cb.Items.IndexOf("테이프두께*테이프폭");
+                    Ctl<Button>(fmPick, "btnOK").PerformClick();
+                };
+                tm.Start();
+                Click(fm, "btnFormulaChange");
+                fm.Close();
+            });
+
+            Assert.Equal("테이프두께*외경*3.14*비중", sDefault);
+            Assert.Equal(new object[] { "테이프두께*테이프폭", "테이프두께*외경*3.14*비중" }, Ctl<ComboBox>(fmPick, "cbFormula").Items.Cast<object>());
+            Assert.Equal("테이프두께*테이프폭", Ctl<TextBox>(fm, "tbFormula").Text);
+        }
+
+        [Fact]
+        public void CopperWireShieldGivesItsCoverageAndDiameter()
+        {
+            MoMain.ZCable[0].OuterDia = 20.0f;
+            MoMain.ZCable[0].FictiDia = 20.0f;
+            FmWireShield fm = new FmWireShield("ST", 0);
+
+            string sShown = null;
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                Ctl<ComboBox>(fm, "cmbCoverage").SelectedItem = "80%";
+                sShown = string.Join(" ", fm.cmbMaterial.Text, Ctl<ComboBox>(fm, "cmbWireDia").Text, Ctl<TextBox>(fm, "tbWireNbrs").Text,
+                    fm.tbCircCoverage.Text, fm.tbTotalArea.Text, fm.tbPitchSpecified.Text);
+                Ctl<Button>(fm, "btnOK").PerformClick();
+            }));
+
+            MoMain.ZCable[0].sProcCode = "ST";
+            fm.CWire.Design();
+            Assert.Equal("연동선 0.6 81 80% 22.9 6 - 10 x OD", sShown);
+            Assert.Equal(21.2f, MoMain.ZCable[0].OuterDia, 3);
+            Assert.Equal(21.2f, MoMain.ZCable[0].ShieldDia, 3);
+            Assert.Equal(new[] { "차폐/선종류/81/0.60 (22.9mm²)/0.6/21.2/1/214.97" }, Rows());
+            Assert.Empty(lstBoxes);
+        }
+    }
+}
