@@ -76,7 +76,9 @@ namespace CableBuilder.Tests
 
         private static void Click(Form fm, string sName)
         {
-            fm.GetType().GetMethod(sName + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
+            Type t = fm.GetType();
+            while (t.GetMethod(sName + "_Click", BindingFlags.Instance | BindingFlags.NonPublic) == null) t = t.BaseType;
+            t.GetMethod(sName + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
         }
 
         /// <summary>설계표 행 : "공정/자재종류/규격/층두께/외경/단위수/소요량"</summary>
@@ -185,6 +187,48 @@ namespace CableBuilder.Tests
             Assert.Equal("테이프두께*외경*3.14*비중", sDefault);
             Assert.Equal(new object[] { "테이프두께*테이프폭", "테이프두께*외경*3.14*비중" }, Ctl<ComboBox>(fmPick, "cbFormula").Items.Cast<object>());
             Assert.Equal("테이프두께*테이프폭", Ctl<TextBox>(fm, "tbFormula").Text);
+        }
+
+        [Fact]
+        public void WireRegisteredFromTheShieldDialogIsOfferedAndDesigned()
+        {
+            MoMain.ZCable[0].OuterDia = 20.0f;
+            MoMain.ZCable[0].FictiDia = 20.0f;
+            FmWireShield fm = new FmWireShield("ST", 0);
+            ComboBox cbUser = Ctl<ComboBox>(fm, "cbUserTape");
+
+            string sKind = null;
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                Timer tm = new Timer { Interval = 50 };
+                tm.Tick += (s, e) =>
+                {
+                    Form fmItem = Application.OpenForms["FmItemSetup"];
+                    if (fmItem == null || !fmItem.Visible) return;
+                    tm.Dispose();
+                    sKind = Ctl<TextBox>(fmItem, "tbMainGroup").Text;
+                    Click(fmItem, "btnAdd");
+                    DataGridViewRow dr = Ctl<DataGridView>(fmItem, "dgvMain").CurrentRow;
+                    dr.Cells["ITEM_NAME"].Value = "반경동선";
+                    dr.Cells["ITEM_WEIGHT"].Value = 8.9m;
+                    dr.Cells["UNIT_PRICE"].Value = 12000m;
+                    Click(fmItem, "btnSave");
+                    Ctl<Button>(fmItem, "btnClose").PerformClick();
+                };
+                tm.Start();
+                Click(fm, "btnAddMat");
+                cbUser.SelectedIndex = cbUser.FindStringExact("반경동선");
+                Ctl<Button>(fm, "btnOK").PerformClick();
+            }));
+
+            MoMain.ZCable[0].sProcCode = "ST";
+            fm.CWire.Design();
+            Assert.Equal("선종류", sKind);
+            Assert.Equal(new[] { "저장되었습니다." }, lstBoxes);
+            Assert.Equal(8.9f, fm.CWire.Density);
+            Assert.Equal("반경동선 12000", MoMain.ZCable[0].sUserItemName + " " + MoMain.ZCable[0].dUserUnitPrice);
+            MoMain.DesignSheet.dgvShow(0);
+            Assert.Equal("반경동선", MoMain.DesignSheet.DesignDataSet.Tables[0].Rows[0]["품목명"]);
         }
 
         [Fact]

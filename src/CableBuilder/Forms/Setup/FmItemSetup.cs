@@ -68,7 +68,7 @@ namespace CableBuilder.Forms.Setup
             dr["REPRE_ITEM_NAME"] = sMainGroup;
             dr["SYSTEM_USE_YN"] = "N";
             dsMain.Tables[0].Rows.Add(dr);
-            bsMain.Position = bsMain.Count - 1;
+            dgvMain.CurrentCell = dgvMain.Rows[dgvMain.Rows.Count - 1].Cells["ITEM_NAME"];
         }
 
         private void btnDel_Click(object sender, EventArgs e)
