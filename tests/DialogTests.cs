@@ -86,7 +86,95 @@ namespace CableBuilder.Tests
         {
             MoMain.DesignSheet.dgvShow(0);
             return MoMain.DesignSheet.DesignDataSet.Tables[0].Rows.Cast<DataRow>()
-                .Select(r => string.Join("/", r["공정"], r["자재종류"], r["규격"], r["층두께"], r["외경"], r["단위수"], r["소요량"])).ToArray();
+                .Select(r => string.Join("/", r["공정"], r["자재종류"], r["규격"], r["층두께"], r["외경"], r["단위수"], ((float)r["소요량"]).ToString("0.##"))).ToArray();
+        }
+
+        [Fact]
+        public void RoundStrandedConductorGivesItsWiresDiameterAndDesignRows()
+        {
+            // FmPowerCable : 재료, 형태, 규격 선택 후 도체 확인
+            csConductor cond = new csConductor(0);
+            string sMaterial = cond.MainGroups_PowerCable().First(x => x.StartsWith("CU"));
+            cond.SetMainGroup(sMaterial);
+            cond.SetStyle(cond.FormStyles.First(x => x.StartsWith("RS")));
+            MoMain.ZCable[0].Sqmm = 35;
+            MoMain.ZCable[0].sRealSpec = "35";
+            MoMain.ZCable[0].ConstructionStyle = cond.StyleCode;
+            cond.SetSize("35", "mm2");
+            FmConductor fm = new FmConductor(0, sMaterial) { Conductor = cond };
+
+            string sShown = null;
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                sShown = string.Join(" ", Ctl<TextBox>(fm, "tbWireNbrs").Text, Ctl<TextBox>(fm, "tbWireDia").Text, Ctl<TextBox>(fm, "tbDNom").Text);
+                Ctl<Button>(fm, "btnOK").PerformClick();
+            }));
+
+            cond.DesignPitch = fm.DesignPitch;
+            cond.Formation = fm.Formation;
+            cond.DNom = fm.DNom;
+            cond.OuterDirection = fm.Direction;
+            cond.Conducivity = Convert.ToSingle(fm.tbConductivity.Text);
+            cond.Formula = fm.tbFormula.Text;
+            cond.ResGoal = Convert.ToSingle(fm.tbSpaceRate.Text);
+            MoMain.ZCable[0].TwistFactor = Convert.ToSingle(fm.tbUnitrate.Text);
+            MoMain.ZCable[0].iCondType = fm.iCondType;
+            MoMain.ZCable[0].sProcCode = "C";
+            cond.Design();
+
+            Assert.Equal("7 2.52 7.6", sShown);
+            Assert.Equal(7.56f, MoMain.ZCable[0].OuterDia, 3);
+            Assert.Equal(new[] { "신선/도체/2.52/0/2.52/7/301.32", "연선/원형 연선 2종/n1=6..7/2.52/0/7.56/1/0" }, Rows());
+            Assert.Empty(lstBoxes);
+        }
+
+        [Fact]
+        public void XlpeInsulationForOneKvTakesTheDataFileThicknessAndItsDiameter()
+        {
+            // 35mm² 원형 연선 위 (도체 설계 후의 상태)
+            MoMain.ZCable[0].Sqmm = 35;
+            MoMain.ZCable[0].OuterDia = 7.56f;
+            MoMain.ZCable[0].FictiDia = 6.7f;
+            MoMain.ZCable[0].sProcCode = "I";
+            // FmPowerCable 의 절연 목록 : 없음, PVC, XLPE ...
+            FmInsulation fm = new FmInsulation("I", 0, 1);
+
+            string sShown = null;
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                sShown = string.Join(" ", fm.cmbInsMainGroup.Text, Ctl<TextBox>(fm, "tbThkMain").Text, Ctl<ComboBox>(fm, "cmbTolMain").Text,
+                    Ctl<TextBox>(fm, "TbThkIS").Enabled);
+                Ctl<Button>(fm, "BtnInsOK").PerformClick();
+            }));
+
+            Assert.Equal("X : XLPE 0.9 90%-0.1mm False", sShown);
+            Assert.Equal(9.36f, MoMain.ZCable[0].OuterDia, 3);
+            Assert.Equal(new[] { "절연/XLPE/XLPE 90°C 저압용/0.9/9.36/1/22.01" }, Rows());
+            Assert.Empty(lstBoxes);
+        }
+
+        [Fact]
+        public void PvcSheathTakesItsRecommendedThickness()
+        {
+            // 3심 연합 위
+            MoMain.ZCable[0].Cores = "3C";
+            MoMain.ZCable[0].OuterDia = 28.5f;
+            MoMain.ZCable[0].FictiDia = 28.0f;
+            MoMain.ZCable[0].sProcCode = "SH";
+            FmExtruding fm = new FmExtruding("SH", 0, 0);
+
+            string sShown = null;
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                sShown = string.Join(" ", fm.cmbSthMainGroup.Text, Ctl<ComboBox>(fm, "cmbSthSubGroup").Text, Ctl<TextBox>(fm, "tbSthThk").Text,
+                    Ctl<ComboBox>(fm, "cmbSthTol").Text);
+                Ctl<Button>(fm, "btnOK").PerformClick();
+            }));
+
+            Assert.Equal("V : PVC ST2 : PVC ST2 90°C 2 80%-0.2mm", sShown);
+            Assert.Equal(32.5f, MoMain.ZCable[0].OuterDia, 3);
+            Assert.Equal(new[] { "피복/PVC/PVC ST2 90°C/2/32.5/1/268.29" }, Rows());
+            Assert.Empty(lstBoxes);
         }
 
         [Fact]
@@ -100,6 +188,9 @@ namespace CableBuilder.Tests
             {
                 sTape = Ctl<ComboBox>(fm, "cbUserTape").Text + " " + Ctl<TextBox>(fm, "tbThick").Text + "t " + Ctl<ComboBox>(fm, "cmbTapingDetail").Text
                     + " " + Ctl<TextBox>(fm, "tbWidth").Text + "w";
+                // 두께를 고쳐 쓴다 (새 규격으로 저장된다)
+                Ctl<TextBox>(fm, "tbThick").Text = "0.18";
+                fm.ValidateChildren();
                 Ctl<Button>(fm, "BtnOK").PerformClick();
             }));
 
@@ -107,7 +198,8 @@ namespace CableBuilder.Tests
             MoMain.ZCable[0].sProcCode = "CA";
             bind.Design();
             Assert.Equal("내도 테이프 0.12t 1/4 Overlap 24w", sTape);
-            Assert.Equal(9.36f, bind.OuterDia, 3);
+            Assert.Equal(9.54f, bind.OuterDia, 3);
+            Assert.Equal(new[] { "테이핑/반도전성 테이프/0.180t x 24w/0.18/9.54/1/4.96" }, Rows());
             Assert.Empty(lstBoxes);
         }
         [Fact]

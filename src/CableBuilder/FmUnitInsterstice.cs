@@ -47,6 +47,7 @@ namespace CableBuilder
 
             bsCombo.DataSource = dsAllTable.Tables[1];
             bsCombo.BindingComplete += bsCombo0_BindingComplete;
+            UserMethod.ComboBoxKeepPosition(cmbInterstice, bsCombo);
             ifdbCon.OLEdbCon();
             ifdbCon.DsAllTable(dsAllTable);
 

@@ -49,6 +49,9 @@ namespace CableBuilder
             bsCombo0.DataSource = dsCb.Tables[0];
             bsCombo1.DataSource = dsCb.Tables[0];
             bsCombo2.DataSource = dsCb.Tables[0];
+            UserMethod.ComboBoxKeepPosition(cbChoiceMat, bsCombo0);
+            UserMethod.ComboBoxKeepPosition(cbChoiceMatIs, bsCombo1);
+            UserMethod.ComboBoxKeepPosition(cbChoiceMatOs, bsCombo2);
             nmIsWeight.Validating += NmIsWeight_Validating;
             nmMainWeight.Validating += NmIsWeight_Validating;
             nmOsWeight.Validating += NmIsWeight_Validating;

@@ -253,6 +253,15 @@ namespace CableBuilder {
             text.DataBindings[0].FormattingEnabled = true;
             text.DataBindings[0].FormatString = string.Format(sStrFormat);
         }
+        /// <summary>
+        /// 목록을 다시 읽어도(AcceptChanges) 콤보박스 선택을 바인딩 위치에 둔다 (Mono 의 ComboBox 는 항목이 하나일 때만 되돌린다)
+        /// </summary>
+        public static void ComboBoxKeepPosition(ComboBox cmbox, BindingSource bs) {
+            bs.ListChanged += (s, e) => {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset && cmbox.DataSource == bs && cmbox.SelectedIndex < 0 && bs.Position >= 0)
+                    cmbox.SelectedIndex = bs.Position;
+            };
+        }
         public static void NumericDataBidings(NumericUpDown nm, BindingSource ds, string sColumnName) {
             nm.DataBindings.Clear();
             nm.DataBindings.Add("Value", ds, sColumnName, true, DataSourceUpdateMode.OnValidation);  // Adds DataBinding after BindingsContext is set 

@@ -109,6 +109,8 @@ namespace CableBuilder
 
             bsCbInterstice.BindingComplete += new BindingCompleteEventHandler(BsCombo0_BindingComplete);
             bsCbExtruding.BindingComplete += new BindingCompleteEventHandler(BsCombo0_BindingComplete);
+            UserMethod.ComboBoxKeepPosition(cmbInterString, bsCbInterstice);
+            UserMethod.ComboBoxKeepPosition(cmbSthSubGroup, bsCbExtruding);
 
             if (sProCode == HardCoding.emProc_Code.UFS.ToString())
             {
