@@ -20,6 +20,11 @@ namespace CableBuilder.Tests
         /// <summary>뜬 메시지 상자의 내용 (닫는다)</summary>
         private readonly List<string> lstBoxes = new List<string>();
         private readonly Timer tmBoxes = new Timer { Interval = 50 };
+        /// <summary>끝나면 닫을 창 (소유된 창이 먼저)</summary>
+        private readonly List<Form> lstForms = new List<Form>();
+        private readonly csFormula oldFormula = MoMain.Formula;
+        private readonly csZCable[] oldZCable = MoMain.ZCable;
+        private readonly FmDesignSheet oldSheet = MoMain.DesignSheet;
 
         public DialogTests()
         {
@@ -48,6 +53,12 @@ namespace CableBuilder.Tests
         public void Dispose()
         {
             tmBoxes.Dispose();
+            foreach (Form fm in lstForms) fm.Dispose();
+            MoMain.Formula.ExcelDiscope();
+            MoMain.Formula = oldFormula;
+            MoMain.ZCable = oldZCable;
+            MoMain.DesignSheet.Dispose();
+            MoMain.DesignSheet = oldSheet;
             HardCoding.sServerName = sOldServer;
             Directory.Delete(sDir, true);
         }
@@ -65,6 +76,7 @@ namespace CableBuilder.Tests
                 fill();
             };
             tm.Start();
+            lstForms.Add(fm);
             try { return fm.ShowDialog(); }
             finally { tm.Dispose(); }
         }
@@ -74,11 +86,13 @@ namespace CableBuilder.Tests
             return (T)fm.Controls.Find(sName, true).Single();
         }
 
+        /// <summary>사용자 조작의 이벤트 처리기 (버튼은 "이름_Click")</summary>
         private static void Click(Form fm, string sName)
         {
+            string sHandler = sName.Contains("_") ? sName : sName + "_Click";
             Type t = fm.GetType();
-            while (t.GetMethod(sName + "_Click", BindingFlags.Instance | BindingFlags.NonPublic) == null) t = t.BaseType;
-            t.GetMethod(sName + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
+            while (t.GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic) == null) t = t.BaseType;
+            t.GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fm, new object[] { fm, EventArgs.Empty });
         }
 
         /// <summary>설계표 행 : "공정/자재종류/규격/층두께/외경/단위수/소요량"</summary>
@@ -178,6 +192,58 @@ namespace CableBuilder.Tests
         }
 
         [Fact]
+        public void FillerStringsBetweenThreeCoresGiveTheUnitDiameterAndWeight()
+        {
+            MoMain.ZCable[0].Cores = "3C";
+            MoMain.ZCable[0].CoreNbrs = 3;
+            MoMain.ZCable[0].OuterDia = 12.0f;
+            MoMain.ZCable[0].FictiDia = 12.0f;
+            MoMain.ZCable[0].sProcCode = "UF";
+            FmUnitInsterstice fm = new FmUnitInsterstice("UF1", 0, "");
+
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                fm.cmbInterstice.SelectedIndex = 1;
+                fm.tbFillRate.Text = "70";
+                Ctl<Button>(fm, "BtnOK").PerformClick();
+            }));
+
+            csUnit unit = fm.csunit;
+            unit.FillRate = Convert.ToSingle(fm.tbFillRate.Text);
+            unit.DesignFiller("UF1");
+            Assert.Equal(25.86f, MoMain.ZCable[0].OuterDia, 3);
+            Assert.Equal(new[] { "연합/연합(개재물)//0/25.86/1/117.14" }, Rows());
+            Assert.Empty(lstBoxes);
+        }
+
+        [Fact]
+        public void SolidFillingOverThreeCoresTakesTheCentreFillerAndTheExtrudedLayer()
+        {
+            MoMain.ZCable[0].Cores = "3C";
+            MoMain.ZCable[0].CoreNbrs = 3;
+            MoMain.ZCable[0].OuterDia = 12.0f;
+            MoMain.ZCable[0].FictiDia = 12.0f;
+            MoMain.ZCable[0].sProcCode = "UFS";
+            FmExtruding fm = new FmExtruding("UFS", 0, 0);
+
+            string sShown = null;
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
+            {
+                Ctl<ComboBox>(fm, "cmbInterString").SelectedIndex = 1;
+                Click(fm, "cmbInterString_SelectedIndexChanged");
+                Ctl<NumericUpDown>(fm, "nmCenterRate").Value = 80;
+                sShown = string.Join(" ", fm.cmbSthMainGroup.Text, Ctl<TextBox>(fm, "tbSthThk").Text, Ctl<NumericUpDown>(fm, "nmUnitIntersWeight").Value,
+                    Ctl<ComboBox>(fm, "cmbInterString").Text);
+                Ctl<Button>(fm, "btnOK").PerformClick();
+            }));
+
+            Assert.Equal("V : PVC 1.8 1.4 PVC 선재", sShown);
+            Assert.Equal(29.46f, MoMain.ZCable[0].OuterDia, 3);
+            Assert.Equal(new[] { "연합/연합(중심개재물)/1.9mmD/0/25.86/1/3.04", "연합/PVC/PVC ST2 90°C/1.8/29.46/1/479.29" }, Rows());
+            Assert.Empty(lstBoxes);
+        }
+
+        [Fact]
         public void BinderTapeGivesTheDiameterOverTheTape()
         {
             MoMain.ZCable[0].OuterDia = 9.0f;
@@ -267,6 +333,7 @@ namespace CableBuilder.Tests
                     fmPick = Application.OpenForms["FmFormulaProcSetup"];
                     if (fmPick == null || !fmPick.Visible) return;
                     tm.Dispose();
+                    lstForms.Insert(0, fmPick);
                     ComboBox cb = Ctl<ComboBox>(fmPick, "cbFormula");
                     cb.SelectedIndex = cb.Items.IndexOf("테이프두께*테이프폭");
                     Ctl<Button>(fmPick, "btnOK").PerformClick();
@@ -298,6 +365,7 @@ namespace CableBuilder.Tests
                     Form fmItem = Application.OpenForms["FmItemSetup"];
                     if (fmItem == null || !fmItem.Visible) return;
                     tm.Dispose();
+                    lstForms.Insert(0, fmItem);
                     sKind = Ctl<TextBox>(fmItem, "tbMainGroup").Text;
                     Click(fmItem, "btnAdd");
                     DataGridViewRow dr = Ctl<DataGridView>(fmItem, "dgvMain").CurrentRow;
