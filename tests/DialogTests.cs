@@ -288,6 +288,46 @@ namespace CableBuilder.Tests
         }
 
         [Fact]
+        public void ExcelFormulaSetupListsTheTapeWidthFormulasOfTypeExcAndTheTapeDialogReadsThemBack()
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add();
+            InterfaceDBConnect db = new clDBConnect();
+            db.OLEdbCon();
+            db.DsAllTable(ds);
+            db.getSearch_BAS_FORMULA(new Hashtable());
+            ds.Tables[0].Rows.Add("TA1", null, "ROUNDUP(외경*PI()/2,0)", "Y", "EXC");
+            db.setSave_BAS_FORMULA();
+
+            MoMain.ZCable[0].OuterDia = 9.0f;
+            FmTaping fm = new FmTaping("CA", 0, false);
+
+            string sList = null;
+            Run(fm, () =>
+            {
+                Timer tm = new Timer { Interval = 50 };
+                tm.Tick += (s, e) =>
+                {
+                    Form fmExc = Application.OpenForms["FmFormulaSetup"];
+                    if (fmExc == null || !fmExc.Visible) return;
+                    tm.Dispose();
+                    lstForms.Insert(0, fmExc);
+                    ComboBox cbProc = Ctl<ComboBox>(fmExc, "cbProcName");
+                    sList = cbProc.SelectedValue + " " + cbProc.Text + " " + string.Join(",", fmExc.GetType().GetProperty("_dsMain").GetValue(fmExc) is DataSet dsExc
+                        ? dsExc.Tables[0].Rows.Cast<DataRow>().Select(r => r["F_NAME"] + "/" + r["F_TYPE"]) : null);
+                    Click(fmExc, "btnClose");
+                };
+                tm.Start();
+                Click(fm, "btnAddTapeF");
+                fm.Close();
+            });
+
+            Assert.Equal("TA1 접지(보조)도체-테이핑폭 ROUNDUP(외경*PI()/2,0)/EXC", sList);
+            Assert.Equal("ROUNDUP(외경*PI()/2,0)", Ctl<TextBox>(fm, "tbExcFormulaWidth").Text);
+            Assert.Empty(lstBoxes);
+        }
+
+        [Fact]
         public void TapeWithoutThicknessIsRefused()
         {
             MoMain.ZCable[0].OuterDia = 9.0f;
