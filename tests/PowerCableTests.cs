@@ -139,89 +139,6 @@ namespace CableBuilder.Tests
             }
         }
 
-        private static void Shot(string sName)
-        {
-            Application.DoEvents();
-            System.Diagnostics.Process.Start("import", "-window root /tmp/t_" + sName + ".png").WaitForExit();
-        }
-
-        private void Dump(string s)
-        {
-            Console.WriteLine("== " + s + " " + Text("LaZCableDia") + " msgs: " + string.Join("|", lstMessage));
-            lstMessage.Clear();
-            foreach (DataRow dr in Grid.Rows) Console.WriteLine(string.Join(" | ", dr.ItemArray.Take(16)));
-        }
-
-        private static IEnumerable<Control> All(Control c) { foreach (Control k in c.Controls) { yield return k; foreach (Control g in All(k)) yield return g; } }
-
-        [Fact]
-        public void DebugSaveDialog()
-        {
-            DesignOneCore(false);
-            Invoke(fm, "DataSave");
-            quDialog.Enqueue(f => {
-                Console.WriteLine("dialog " + f.GetType().FullName + " " + f.Text);
-                foreach (Control c in All(f)) Console.WriteLine("  " + c.GetType().Name + " " + c.Name + " [" + c.Text + "]");
-                ComboBox cb = All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                cb.Text = "/tmp/설계표_gui.xlsx";
-                Shot("e1save");
-                All(f).OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("저장")).PerformClick();
-            });
-            Invoke(fm, "tsbtnSave_Click");
-            Console.WriteLine(string.Join("|", lstMessage));
-            Console.WriteLine(File.Exists("/tmp/설계표_gui.xlsx"));
-        }
-
-        [Fact]
-        public void DebugAll()
-        {
-            Select("cmbSpec", "KS");
-            Select("cmbKV", "6/10kV");
-            Invoke(fm, "BtnSystemOK_Click");
-            Select("cmbCondMaterial", "CU : 구리");
-            Select("cmbCondSubGroups", "CC : 원형 압축연선 2종");
-            Select("cmbCores", "3C");
-            Select("cmbSize", "95");
-            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
-            Invoke(fm, "BtnCondMainOK_Click");
-            Dump("cond");
-            quDialog.Enqueue(f => { Shot("d1tape"); Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cmbCondBinder").SelectedIndex = 1;
-            Dump("binder");
-            quDialog.Enqueue(f => Invoke(f, "BtnInsOK_Click"));
-            Select("cmbInsMainGroup", "X : XLPE");
-            Dump("ins");
-            quDialog.Enqueue(f => { Shot("d2bed"); Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cmbShieldBed").SelectedIndex = 1;
-            Dump("shieldbed");
-            quDialog.Enqueue(f => { Shot("d3shield"); Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cmbShield").SelectedIndex = 1;
-            Dump("shield");
-            quDialog.Enqueue(f => { Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cmbShieldBind").SelectedIndex = 1;
-            Dump("shieldbind");
-            Shot("d4");
-            quDialog.Enqueue(f => { Shot("d5unit"); Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cbInstersticeType").SelectedIndex = 1;
-            Dump("unit");
-            quDialog.Enqueue(f => { Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cmbUnitBinder").SelectedIndex = 1;
-            Dump("unitbinder");
-            quDialog.Enqueue(f => { Shot("d6armbed"); Invoke(f, "btnSthOK_Click"); });
-            Field<ComboBox>(fm, "cmbArmBed").SelectedIndex = 2;
-            Dump("armbed");
-            quDialog.Enqueue(f => { Shot("d7arm"); Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cmbArmStyle").SelectedIndex = 1;
-            Dump("armour");
-            quDialog.Enqueue(f => { Invoke(f, "BtnOK_Click"); });
-            Field<ComboBox>(fm, "cmbArmBind").SelectedIndex = 1;
-            Dump("armbind");
-            quDialog.Enqueue(f => { Invoke(f, "btnSthOK_Click"); });
-            Select("cmbSthMainGroup", "V : PVC");
-            Dump("sheath");
-            Shot("d8");
-        }
-
         [Fact]
         public void DesignedCableHasTheLayersTheDataImplies()
         {
@@ -250,7 +167,9 @@ namespace CableBuilder.Tests
             string sNum = Text("tbCableNum");
             Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "P001", sNum);
             Assert.Equal("A", Text("tbRev"));
-            object[][] rows = Grid.Rows.Cast<DataRow>().Select(dr => dr.ItemArray).ToArray();
+            // 수치는 DB 가 두는 자리 (NUMERIC(9, 4)) 까지
+            Func<string[]> Rows = () => Grid.Rows.Cast<DataRow>().SelectMany(dr => dr.ItemArray.Select(v => v is float ? Math.Round((float)v, 4).ToString() : v.ToString())).ToArray();
+            string[] sRows = Rows();
 
             Invoke(fm, "btnRedesign_Click");
             Assert.Equal(0, Grid.Rows.Count);
@@ -259,7 +178,7 @@ namespace CableBuilder.Tests
             quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
             Invoke(fm, "DataLoad");
 
-            Assert.Equal(rows, Grid.Rows.Cast<DataRow>().Select(dr => dr.ItemArray).ToArray());
+            Assert.Equal(sRows, Rows());
             Assert.Equal(sNum + "|A|0.6/1 kV CV|1C X 95SQMM", string.Join("|", Text("tbCableNum"), Text("tbRev"), Text("tbCableName"), Text("tbCableSpec")));
 
             // 불러온 설계도 이어서 고칠 수 있다 : 공정 취소는 마지막 층(시스)을 뺀다
@@ -317,7 +236,7 @@ namespace CableBuilder.Tests
             {
                 ClosedXML.Excel.IXLWorksheet ws = wb.Worksheet(1);
                 Assert.Equal("0.6/1 kV CV", ws.Cell("D5").GetString());
-                Assert.Equal(new[] { "신선", "연선", "절연", "시스" }, Enumerable.Range(11, 4).Select(r => ws.Cell(r, 1).GetString()).ToArray());
+                Assert.Equal(new[] { "신선", "연선", "절연", "피복" }, Enumerable.Range(11, 4).Select(r => ws.Cell(r, 1).GetString()).ToArray());
                 Assert.Equal(new[] { "2.52", "11.5", "13.7", "16.7" }, Enumerable.Range(11, 4).Select(r => ws.Cell(r, 13).GetString()).ToArray());
                 Assert.Equal("0.89", ws.Cell("E35").GetString());
                 Assert.Equal("0.193", ws.Cell("R31").GetString());

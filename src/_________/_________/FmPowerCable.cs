@@ -880,9 +880,9 @@ namespace CableBuilder
                     }
 
                     csTaping tap = FratTaping2.SelectedTape;
+                    MoMain.ZCable[iConCnt].sProcCode = strProcCode;
                     tap.Design();
 
-                    MoMain.ZCable[iConCnt].sProcCode = strProcCode;
                     if (MoMain.ZCable.Length == 1 && MoMain.ZCable[0].CoreNbrs == 1)
                     {
                         UnitAfterGroup(true);
