@@ -475,6 +475,7 @@ namespace CableBuilder
                 oQry = new StringBuilder();
                 oQry.AppendLine("SELECT ");
                 oQry.AppendLine("    UNIT_TYPE_NAME		 ");
+                oQry.AppendLine("    ,UNIT_TYPE		 ");
                 oQry.AppendLine("    ,UNIT_PRICE		 ");
                 oQry.AppendLine("    ,SYSTEM_USE_YN	 ");
                 oQry.AppendLine("FROM BAS_UNIT_TYPE		 ");

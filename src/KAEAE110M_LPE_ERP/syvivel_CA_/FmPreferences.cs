@@ -88,7 +88,7 @@ namespace CableBuilder
 
 		private void btnFormulaParamSetup_Click(object sender, EventArgs e)
 		{
-			FmFormulaParamSetup f = new FmFormulaParamSetup("BAS_FORMULA_PARAM", iConCnt);
+			FmFormulaSetup f = new FmFormulaSetup(iConCnt, "BAS_FORMULA_PARAM");
 			f.ShowDialog(this);
 		}
 

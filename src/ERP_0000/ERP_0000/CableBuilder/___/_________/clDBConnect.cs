@@ -229,7 +229,7 @@ namespace CableBuilder
                                 sb.AppendLine("      ,UNIT_TYPE_NAME = @UNIT_TYPE_NAME ");
                                 sb.AppendLine("      ,UNIT_PRICE = @UNIT_PRICE ");
                                 sb.AppendLine("      ,SYSTEM_USE_YN = @SYSTEM_USE_YN ");
-                                sb.AppendLine("  WHERE UNIT_TYPE = @UNIT_TYPE2 ");
+                                sb.AppendLine("  WHERE UNIT_TYPE_NAME = @UNIT_TYPE2 ");
 
                                 MoMain.SqlQryWrite.Qry = sb.ToString();
 
@@ -240,7 +240,7 @@ namespace CableBuilder
                                 oleAdap.UpdateCommand.Parameters.AddWithValue("@UNIT_PRICE", dsSave.Tables[0].Rows[i]["UNIT_PRICE"]);                                
                                 oleAdap.UpdateCommand.Parameters.AddWithValue("@SYSTEM_USE_YN", dsSave.Tables[0].Rows[i]["SYSTEM_USE_YN"]);
 
-                                oleAdap.UpdateCommand.Parameters.AddWithValue("@UNIT_TYPE2", dsSave.Tables[0].Rows[i]["UNIT_TYPE", System.Data.DataRowVersion.Original]);
+                                oleAdap.UpdateCommand.Parameters.AddWithValue("@UNIT_TYPE2", dsSave.Tables[0].Rows[i]["UNIT_TYPE_NAME", System.Data.DataRowVersion.Original]);
 
 
 
