@@ -131,8 +131,9 @@ namespace CableBuilder.Tests
 
             // 연합(개재물) 설정 화면 : FmPowerCable 처럼 공정코드 UF → 상세공정 UF1
             string sProc = MoMain.Formula.Check_Proc_FormulaCode(UserMethod.ProcCodeCheck("연합(개재물)"))["상세공정"].ToString();
-            using (FmUnitInsterstice fm = new FmUnitInsterstice(sProc, 0, ""))
-                Assert.Equal("규격*2+1", Find<ComboBox>(fm, "cbFormula").Text);
+            string sShown = null;
+            new Modals().Then("FmUnitInsterstice", f => { sShown = Find<ComboBox>(f, "cbFormula").Text; f.Close(); }).Run(new FmUnitInsterstice(sProc, 0, ""));
+            Assert.Equal("규격*2+1", sShown);
         }
 
         [Fact]
@@ -169,8 +170,7 @@ namespace CableBuilder.Tests
             m.Answers.Enqueue(DialogResult.Yes);
             m.Run(new FmPreferences(0));
 
-            Assert.Equal("저장되었습니다.", m.Messages[0]);
-            Assert.StartsWith("저장되지 않은 데이터가 있습니다.", m.Messages[1]);
+            Assert.Equal(new[] { "저장되었습니다.", "저장되지 않은 데이터가 있습니다. \r\n저장후 종료할까요?", "저장되었습니다." }, m.Messages);
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM BAS_FORMULA_PARAM WHERE PARAM_NAME = '시험계수'"));
         }
 

@@ -85,10 +85,19 @@ namespace CableBuilder.Forms
             string[] sCols = { "MH_WORKTIME", "WORK_DEGREE", "MH_LABOR_COST", "MH_EXPENSE_COST", "INDI_METERIAL_COST_RATE", "LABOR_RATE", "INDI_LABOR_COST_RATE", "EXPENSE_RATE",
                                "DI_METERIAL_COST", "INDI_METERIAL_COST", "DI_LABOR_COST", "INDI_LABOR_COST", "FACTORY_EXPENSE" };
             for (int i = 0; i < tbs.Length; i++)
+            {
                 UserMethod.TextBoxDataBidings_DesignDetail(tbs[i], bsCost, sCols[i], i < 8 ? "0.##" : "#,##0");
+                tbs[i].DataBindings[0].Parse += EmptyToNull;
+            }
 
             UserMethod.ComboBoxDataBidings(cboLaborType, bsCost, "LABOR_TYPE");
             UserMethod.ComboBoxDataBidings(cboExpenseType, bsCost, "EXPENSE_TYPE");
+        }
+
+        // 빈 칸은 값 없음으로 (Mono 의 Binding 은 빈 문자열을 숫자로 바꾸지 못해 창을 닫을 수 없게 된다)
+        private void EmptyToNull(object sender, ConvertEventArgs e)
+        {
+            if ((e.Value as string) == "") e.Value = DBNull.Value;
         }
 
         // "U" : 설계 행
@@ -232,7 +241,7 @@ namespace CableBuilder.Forms
 
         private void Calc()
         {
-            Validate();
+            ValidateChildren();
             bsCost.EndEdit();
             DataRowView drv = bsCost.Current as DataRowView;
             if (drv == null) return;

@@ -407,7 +407,7 @@ namespace CableBuilder.Forms.Setup
             {
                 int iDRChr = 0;
                 int.TryParse(drArray[i]["ROWIDX"].ToString(), out iDRChr);
-                dgvMain.Rows.Remove(dgvMain.Rows[iDRChr]);
+                bsMain.RemoveAt(iDRChr);
             }
             emedit = EmEdit.True;
             ButtenEnableSet();
