@@ -253,6 +253,15 @@ namespace CableBuilder {
             text.DataBindings[0].FormattingEnabled = true;
             text.DataBindings[0].FormatString = string.Format(sStrFormat);
         }
+        /// <summary>
+        /// 목록을 다시 읽어도(AcceptChanges) 콤보박스 선택을 바인딩 위치에 둔다 (Mono 의 ComboBox 는 항목이 하나일 때만 되돌린다)
+        /// </summary>
+        public static void ComboBoxKeepPosition(ComboBox cmbox, BindingSource bs) {
+            bs.ListChanged += (s, e) => {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.Reset && cmbox.DataSource == bs && cmbox.SelectedIndex < 0 && bs.Position >= 0)
+                    cmbox.SelectedIndex = bs.Position;
+            };
+        }
         public static void NumericDataBidings(NumericUpDown nm, BindingSource ds, string sColumnName) {
             nm.DataBindings.Clear();
             nm.DataBindings.Add("Value", ds, sColumnName, true, DataSourceUpdateMode.OnValidation);  // Adds DataBinding after BindingsContext is set 
@@ -1910,13 +1919,17 @@ namespace CableBuilder {
 
             if (sSeq != "-1" && sSeq != "0" & sSeq != "")
             {
-                DataRow[] drSearch = dtItemListTable.Select("ID = '" + (sId ?? "").Replace("'", "''") + "' AND SEQ = '" + (sSeq ?? "").Replace("'", "''") + "'");
+                string sFilter = "ID = '" + (sId ?? "").Replace("'", "''") + "' AND SEQ = '" + (sSeq ?? "").Replace("'", "''") + "'";
+                //BAS_ITEM 목록(getSearch_Material)에는 ID가 없다 : 사용자 자재는 순번(sId), 기본 자재(sId = "")는 품목명(sSeq)으로 찾는다
+                if (!dtItemListTable.Columns.Contains("ID"))
+                    sFilter = sId == "" ? "ITEM_NAME = '" + sSeq.Replace("'", "''") + "'" : "SEQ = '" + sId.Replace("'", "''") + "'";
+                DataRow[] drSearch = dtItemListTable.Select(sFilter);
 
                 if (drSearch.Length != 0)
                 {
                     double dTmp = 0;
                     htTmp.Add("ITEM_NAME", drSearch[0]["ITEM_NAME"].ToString());
-                    htTmp.Add("SEQ", sSeq);
+                    htTmp.Add("SEQ", drSearch[0]["SEQ"].ToString());
                     double.TryParse(drSearch[0]["UNIT_PRICE"].ToString() , out dTmp);
                     htTmp.Add("UNIT_PRICE",  dTmp);
                 }
