@@ -117,23 +117,21 @@ namespace CableBuilder.Tests
         [Fact]
         public void FormulaAddedInSetupIsReadBackByTheDialogOfItsProcess()
         {
-            Db().ExecuteNonQuery("DELETE FROM BAS_FORMULA WHERE CODE = 'UF1'");
+            Db().ExecuteNonQuery("DELETE FROM BAS_FORMULA WHERE CODE = 'UB1'");
 
             Modals m = new Modals()
                 .Then("FmPreferences", f => Click(f, "btnFormulaSetup"))
-                .Then("FmFormulaSetup", f => { Find<ComboBox>(f, "cbProcName").SelectedValue = "UF1"; Click(f, "btnAdd"); })
-                .Then("FmFormulaAdd", f => { Find<TextBox>(f, "txtFormula").Text = "규격*2+1"; Click(f, "btnOK"); })
+                .Then("FmFormulaSetup", f => { Find<ComboBox>(f, "cbProcName").SelectedValue = "UB1"; Click(f, "btnAdd"); })
+                .Then("FmFormulaAdd", f => { Find<TextBox>(f, "txtFormula").Text = "테이프두께*외경*3.2*비중"; Click(f, "btnOK"); })
                 .Then("FmFormulaSetup", f => Click(f, "btnSave"))
                 .Then("FmFormulaSetup", f => Click(f, "btnClose"))
                 .Then("FmPreferences", f => f.Close());
             m.Run(new FmPreferences(0));
             Assert.Equal(new[] { "저장되었습니다." }, m.Messages);
 
-            // 연합(개재물) 설정 화면 : FmPowerCable 처럼 공정코드 UF → 상세공정 UF1
-            string sProc = MoMain.Formula.Check_Proc_FormulaCode(UserMethod.ProcCodeCheck("연합(개재물)"))["상세공정"].ToString();
-            string sShown = null;
-            new Modals().Then("FmUnitInsterstice", f => { sShown = Find<ComboBox>(f, "cbFormula").Text; f.Close(); }).Run(new FmUnitInsterstice(sProc, 0, ""));
-            Assert.Equal("규격*2+1", sShown);
+            // 연합 외권 바인딩(UB → 상세공정 UB1) 테이프 화면의 계산식
+            using (FmTaping fm = new FmTaping("UB", 0, false))
+                Assert.Equal("테이프두께*외경*3.2*비중", Find<TextBox>(fm, "tbFormula").Text);
         }
 
         [Fact]
@@ -161,6 +159,8 @@ namespace CableBuilder.Tests
                     DataGridView dgv = Find<DataGridView>(f, "dgvMain");
                     DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PARAM_NAME"].Value.ToString() == "시험계수");
                     Assert.Equal("1.5", row.Cells["PARAM_VALUE"].Value.ToString());
+                    Assert.Equal("기준명,기준값,자재규격,계산식이름,계산식값,사용여부",
+                        string.Join(",", dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Take(6).Select(c => c.HeaderText)));
                     dgv.CurrentCell = row.Cells["PARAM_NAME"];
                     Click(f, "btnDel");
                     f.Close();
@@ -242,6 +242,22 @@ namespace CableBuilder.Tests
 
                 Assert.Equal("1234|123400", dtSaved.Rows[0]["단가"] + "|" + dtSaved.Rows[0]["자재비용"]);
                 Assert.Equal(123400d, Convert.ToDouble(Scalar("SELECT DI_METERIAL_COST FROM STANDARDCOST WHERE CABLE_NUM = 'ZZ-COST'")));
+
+                // 기준원가설정 : 노무비를 재료비의 10 % 로 바꾸면 저장된 원가를 다시 계산한다
+                new Modals()
+                    .Then("FmPreferences", f => Click(f, "btnBasCostSetup"))
+                    .Then("FmStandardCost", f =>
+                    {
+                        BindingSource bs = Field<BindingSource>(f, "bsCost");
+                        bs.Position = bs.Find("CABLE_NUM", "ZZ-COST");
+                        Find<ComboBox>(f, "cboLaborType").SelectedValue = "R";
+                        Find<TextBox>(f, "tbLaborRate").Text = "10";
+                        Click(f, "btnSave");
+                    })
+                    .Then("FmStandardCost", f => f.Close())
+                    .Then("FmPreferences", f => f.Close())
+                    .Run(new FmPreferences(0));
+                Assert.Equal(12340d, Convert.ToDouble(Scalar("SELECT DI_LABOR_COST FROM STANDARDCOST WHERE CABLE_NUM = 'ZZ-COST'")));
             }
             finally
             {

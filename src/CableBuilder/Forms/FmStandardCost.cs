@@ -47,6 +47,7 @@ namespace CableBuilder.Forms
                 picDesign.Image = objParam[4] as Image;
                 dtDesign = ((DataSet)objParam[3]).Tables[0].Copy();
                 if (dsCost.Tables[0].Rows.Count == 0) NewCostRow(objParam[1].ToString(), objParam[2].ToString());
+                btnDel.Visible = false;
                 UnitPriceSet(false);
                 InitGridDesign();
             }
@@ -88,6 +89,7 @@ namespace CableBuilder.Forms
             {
                 UserMethod.TextBoxDataBidings_DesignDetail(tbs[i], bsCost, sCols[i], i < 8 ? "0.##" : "#,##0");
                 tbs[i].DataBindings[0].Parse += EmptyToNull;
+                if (i >= 8) tbs[i].DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;    // 계산 결과 (읽기 전용)
             }
 
             UserMethod.ComboBoxDataBidings(cboLaborType, bsCost, "LABOR_TYPE");
@@ -229,6 +231,9 @@ namespace CableBuilder.Forms
 
         private void ShowTotal()
         {
+            foreach (Control ctl in gbResult.Controls)
+                foreach (Binding bd in ctl.DataBindings) bd.ReadValue();
+
             DataRowView drv = bsCost.Current as DataRowView;
             double dTotal = 0;
             if (drv != null)

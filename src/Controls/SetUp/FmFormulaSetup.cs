@@ -160,12 +160,12 @@ namespace CableBuilder.Forms.Setup
 
                 case EmTable.BAS_FORMULA_PARAM:
                     /* 계산식 SET */
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_NAME", "기준명", 120, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_VALUE", "기준값", 90, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "ITEM_SPEC", "자재규격", 120, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_NAME", "계산식이름", 120, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_VALUE", "계산식값", 90, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_USE", "사용여부", 80, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_NAME", "기준명", 120, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_VALUE", "기준값", 90, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "ITEM_SPEC", "자재규격", 120, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_NAME", "계산식이름", 120, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_VALUE", "계산식값", 90, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_USE", "사용여부", 80, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
                     break;
             }
         }

@@ -38,7 +38,7 @@ namespace CableBuilder
             int iColCnt = 0;
             dgvMain.AutoGenerateColumns = dgvSub.AutoGenerateColumns = false;
             MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "MAIN_CODE", "공통코드", 80, true, false, true);
-            MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "CODE_NAME", "공통코드명", 160, true, false, true);
+            MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "CODE_NAME", "공통코드명", 150, true, false, true);
             MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "SYSTEM_CODE_YN", "시스템", 60, false, true, true);
 
             iColCnt = 0;
@@ -103,7 +103,13 @@ namespace CableBuilder
             }
 
             MessageBox.Show("저장되었습니다.");
+
+            // 다시 조회하고 보던 행으로
+            DataRowView drv = bsMain.Current as DataRowView;
+            object oKey = drv == null ? null : drv["MAIN_CODE"];
             getSearch();
+            int iPos = oKey == null ? -1 : bsMain.Find("MAIN_CODE", oKey);
+            if (iPos >= 0) bsMain.Position = iPos;
             return true;
         }
 

@@ -94,7 +94,13 @@ namespace CableBuilder
             }
 
             MessageBox.Show("저장되었습니다.");
+
+            // 다시 조회하고 보던 행으로
+            DataRowView drv = bsType.Current as DataRowView;
+            object oKey = drv == null ? null : drv["UNIT_TYPE_NAME"];
             getSearch();
+            int iPos = oKey == null ? -1 : bsType.Find("UNIT_TYPE_NAME", oKey);
+            if (iPos >= 0) bsType.Position = iPos;
             return true;
         }
 
