@@ -799,7 +799,7 @@ namespace CableBuilder.Forms.Setup
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            if (dgvMain.SelectedCells.Count == 0) return;
+            if (dgvMain.SelectedCells.Count == 0 || emtable != EmTable.BAS_FORMULA) return;    // 기준정보는 표에서 바로 고친다
 
             int iChr = dgvMain.SelectedCells[0].RowIndex;
             string sFormulaName = dsMain.Tables[0].Rows[iChr]["F_NAME"].ToString();
