@@ -160,12 +160,12 @@ namespace CableBuilder.Forms.Setup
 
                 case EmTable.BAS_FORMULA_PARAM:
                     /* 계산식 SET */
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_NAME", "기준명", 120, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_VALUE", "기준값", 90, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "ITEM_SPEC", "자재규격", 120, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_NAME", "계산식이름", 120, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_VALUE", "계산식값", 90, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
-                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_USE", "사용여부", 80, true, false, false, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_NAME", "기준명", 120, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "UNIT_VALUE", "기준값", 90, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "ITEM_SPEC", "자재규격", 120, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_NAME", "계산식이름", 120, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_VALUE", "계산식값", 90, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
+                    MoMain.DataGridView.SetTextBox(dgvMain, iColCnt++, "PARAM_USE", "사용여부", 80, true, false, true, "", DataGridViewContentAlignment.MiddleLeft, "String");
                     break;
             }
         }
@@ -412,7 +412,7 @@ namespace CableBuilder.Forms.Setup
             {
                 int iDRChr = 0;
                 int.TryParse(drArray[i]["ROWIDX"].ToString(), out iDRChr);
-                dgvMain.Rows.Remove(dgvMain.Rows[iDRChr]);
+                bsMain.RemoveAt(iDRChr);
             }
             emedit = EmEdit.True;
             ButtenEnableSet();
@@ -799,7 +799,7 @@ namespace CableBuilder.Forms.Setup
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            if (dgvMain.SelectedCells.Count == 0) return;
+            if (dgvMain.SelectedCells.Count == 0 || emtable != EmTable.BAS_FORMULA) return;    // 기준정보는 표에서 바로 고친다
 
             int iChr = dgvMain.SelectedCells[0].RowIndex;
             string sFormulaName = dsMain.Tables[0].Rows[iChr]["F_NAME"].ToString();
