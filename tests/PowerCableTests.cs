@@ -269,6 +269,26 @@ namespace CableBuilder.Tests
         }
 
         /// <summary>
+        /// 원가계산 : 원가 화면이 계산한 단가와 자재비용이 설계에 들어가 저장된다
+        /// </summary>
+        [Fact]
+        public void CostCalculationSavesPricesIntoTheDesign()
+        {
+            DesignOneCore();
+            Invoke(fm, "DataSave");
+            quDialog.Enqueue(f => { Invoke(f, "btnCalc_Click"); Invoke(f, "btnSave_Click"); f.Close(); });
+            Invoke(fm, "tsmnuCostView_Click");
+            string[] sCost = Column("자재비용");
+
+            Invoke(fm, "btnRedesign_Click");
+            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
+            Invoke(fm, "DataLoad");
+
+            Assert.Equal(sCost, Column("자재비용"));
+            Assert.All(new[] { 0, 2, 3 }, r => Assert.True(Convert.ToDouble(Grid.Rows[r]["자재비용"]) > 0));
+        }
+
+        /// <summary>
         /// 입력정보 (Ctrl+F11) : 공정마다 입력한 값, 엑셀로 내보내기
         /// </summary>
         [Fact]
