@@ -66,11 +66,11 @@ namespace CableBuilder
                 if (cbFormula.SelectedValue.ToString() == drBasFor[0]["CODE_SEQ"].ToString())
                 {
                     cbFormula.SelectedValue = "-1";
-                    cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"].ToString();
+                    cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"];
                 }
                 else
                 {
-                    cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"].ToString();
+                    cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"];
                 }
             }
 
@@ -139,11 +139,11 @@ namespace CableBuilder
                         if (cbFormula.SelectedValue.ToString() == drBasFor[0]["CODE_SEQ"].ToString())
                         {
                             cbFormula.SelectedValue = "-1";
-                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"].ToString();
+                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"];
                         }
                         else
                         {
-                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"].ToString();
+                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"];
                         }
                     }
                 }
@@ -167,11 +167,11 @@ namespace CableBuilder
                         if (cbFormula.SelectedValue.ToString() == drBasFor[0]["CODE_SEQ"].ToString())
                         {
                             cbFormula.SelectedValue = "-1";
-                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"].ToString();
+                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"];
                         }
                         else
                         {
-                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"].ToString();
+                            cbFormula.SelectedValue = drBasFor[0]["CODE_SEQ"];
                         }
                     }
                 }

@@ -64,11 +64,11 @@ namespace CableBuilder
                 if (cbFormula1.SelectedValue.ToString() == drs[0]["CODE_SEQ"].ToString())
                 {
                     cbFormula1.SelectedValue = "-1";
-                    cbFormula1.SelectedValue = drs[0]["CODE_SEQ"].ToString();
+                    cbFormula1.SelectedValue = drs[0]["CODE_SEQ"];
                 }
                 else
                 {
-                    cbFormula1.SelectedValue = drs[0]["CODE_SEQ"].ToString();    
+                    cbFormula1.SelectedValue = drs[0]["CODE_SEQ"];    
                 }
                 
             }
@@ -89,11 +89,11 @@ namespace CableBuilder
                 if (cbFormula2.SelectedValue.ToString() == drs2[0]["CODE_SEQ"].ToString())
                 {
                     cbFormula2.SelectedValue = "-1";
-                    cbFormula2.SelectedValue = drs2[0]["CODE_SEQ"].ToString();
+                    cbFormula2.SelectedValue = drs2[0]["CODE_SEQ"];
                 }
                 else
                 {
-                    cbFormula2.SelectedValue = drs2[0]["CODE_SEQ"].ToString();
+                    cbFormula2.SelectedValue = drs2[0]["CODE_SEQ"];
                 }
 
             }
