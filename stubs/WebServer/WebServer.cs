@@ -55,7 +55,7 @@ namespace CableBuilder.WebServer
                     {
                         ctx.Response.StatusCode = 404;
                     }
-                    Console.WriteLine("{0} {1}", ctx.Response.StatusCode, ctx.Request.Url.AbsolutePath);
+                    Console.WriteLine("{0} {1}", ctx.Response.StatusCode, Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath));
                 }
                 finally
                 {
