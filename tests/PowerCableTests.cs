@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -114,9 +115,9 @@ namespace CableBuilder.Tests
         private string Text(string sName) { return Field<Control>(fm, sName).Text; }
 
         /// <summary>
-        /// 0.6/1kV 1C 95㎟ 구리 원형압축연선, XLPE 절연, PVC 시스 : 각 대화상자는 데이터가 정한 값 그대로 확인
+        /// 0.6/1kV 1C(또는 sCores) 95㎟ 구리 원형압축연선, XLPE 절연, PVC 시스 : 각 대화상자는 데이터가 정한 값 그대로 확인
         /// </summary>
-        private void DesignOneCore(bool blSheath = true)
+        private void DesignOneCore(bool blSheath = true, string sCores = "1C")
         {
             Select("cmbSpec", "KS");
             Select("cmbKV", "0.6/1kV");
@@ -124,7 +125,7 @@ namespace CableBuilder.Tests
 
             Select("cmbCondMaterial", "CU : 구리");
             Select("cmbCondSubGroups", "CC : 원형 압축연선 2종");
-            Select("cmbCores", "1C");
+            Select("cmbCores", sCores);
             Select("cmbSize", "95");
             quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
             Invoke(fm, "BtnCondMainOK_Click");
@@ -157,6 +158,47 @@ namespace CableBuilder.Tests
             double dData = 95 * 8.89 + Math.PI / 4 * ((13.7 * 13.7 - 11.5 * 11.5) * 0.92 + (16.7 * 16.7 - 13.7 * 13.7) * 1.50);
             Assert.InRange(dWeight, dData * 0.95, dData * 1.05);
             Assert.NotNull(Field<PictureBox>(fm, "picDesignImg").Image);
+        }
+
+        /// <summary>
+        /// 연합 피치 (Unit Pitch) : 3심 연합 단계에서 FmPitch 로 정한 피치가 케이블에 남고 설계 메모와 그 단계의 입력정보에 적힌다
+        /// </summary>
+        [Fact]
+        public void UnitPitchIsKeptWrittenToTheMemoAndRecordedAsInput()
+        {
+            DesignOneCore(false, "3C");
+            quDialog.Enqueue(f =>
+            {
+                Field<TextBox>(f, "tbPitchSpecified").Text = "30D 이하";
+                Field<TextBox>(f, "tbDesignPitch").Text = "800";
+                Field<ComboBox>(f, "cmbDir").SelectedItem = "Z";
+                Field<Button>(f, "btnOK").PerformClick();
+            });
+            Invoke(fm, "BtnPitch_Click");
+
+            Assert.Equal("800 30D 이하", MoMain.ZCable[0].Unit_pitch + " " + MoMain.ZCable[0].sUnit_pitch);
+            DataRow drMemo = Field<DataTable>(MoMain.DesignSheet, "dtMemo").Rows.Cast<DataRow>().Last();
+            Assert.Equal("연합 피치 Pitch=S(30D 이하)OD/D(800)-Z", drMemo[0] + " " + drMemo[1]);
+            Hashtable ht = (Hashtable)Field<object[]>(fm, "objMainParam")[Field<int>(fm, "iProcIdx")];
+            Assert.Equal("30D 이하 OD 800 Z", string.Join(" ", new[] { "피치규제", "피치기준", "설계피치", "방향" }.Select(s => ht["[연합피치] " + s])));
+        }
+
+        /// <summary>
+        /// 테이프 층 : 고른 테이프의 첫 규격으로 설계된다. 차폐 베딩은 테이프 종류를 바꿔 (금속 테이프 → 동테이프),
+        /// 강(알)대외장은 대화상자가 여는 그대로 (알루미늄테이프)
+        /// </summary>
+        [Fact]
+        public void TapeLayersTakeTheFirstSpecOfTheChosenTape()
+        {
+            DesignOneCore(false);
+            quDialog.Enqueue(f => { Field<ComboBox>(f, "cmbMainGroup").SelectedIndex = 0; Invoke(f, "BtnOK_Click"); });
+            Field<ComboBox>(fm, "cmbShieldBed").SelectedIndex = 1;
+            quDialog.Enqueue(f => Invoke(f, "BtnOK_Click"));
+            Field<ComboBox>(fm, "cmbArmStyle").SelectedIndex = 1;
+
+            Assert.Equal("C C I S ACT", string.Join(" ", Column("공정코드")));
+            // 동테이프 0.08t 1/4 중첩 : 13.7 + 2 × 2 × 0.08, 알루미늄테이프 0.08t 1/3 오픈 2매 : + 2 × 2 × 0.08
+            Assert.Equal("동테이프 0.080t x 30w 14.02|알루미늄테이프 0.080t x 30w x 2sh 1/3 Open 14.34", string.Join("|", Grid.Rows.Cast<DataRow>().Skip(3).Select(dr => dr["품목명"] + " " + dr["규격"] + " " + dr["외경"])));
         }
 
         [Fact]

@@ -101,6 +101,8 @@ namespace CableBuilder
             bsCombo0.DataSource = dsComBo.Tables[0];
             bsCombo1.DataSource = dsComBo.Tables[1];
             bsCombo2.DataSource = dsComBo.Tables[2];
+            UserMethod.ComboBoxKeepPosition(cbUserTape, bsCombo0);
+            UserMethod.ComboBoxKeepPosition(cbSpecList, bsCombo2);
 
             bsCombo0.BindingComplete += BsCombo0_BindingComplete;
             bsCombo1.BindingComplete += BsCombo0_BindingComplete;
