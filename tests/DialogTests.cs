@@ -338,8 +338,15 @@ namespace CableBuilder.Tests
             {
                 Ctl<TextBox>(fm, "tbThick").Text = "";
                 Ctl<Button>(fm, "BtnOK").PerformClick();
-                bOpen = fm.Visible && fm.DialogResult == DialogResult.None;
-                Ctl<Button>(fm, "BtnCancel").PerformClick();
+                // 거절 뒤에도 창은 열려 있어야 한다 (다음 타이머에서 확인)
+                Timer tmNext = new Timer { Interval = 100 };
+                tmNext.Tick += (s, e) =>
+                {
+                    tmNext.Stop();
+                    bOpen = fm.Visible && fm.DialogResult == DialogResult.None;
+                    Ctl<Button>(fm, "BtnCancel").PerformClick();
+                };
+                tmNext.Start();
             }));
 
             Assert.True(bOpen);

@@ -199,7 +199,6 @@ namespace CableBuilder
             // 
             this.BtnInsOK.BackgroundImage = global::CableBuilder.Properties.Resources.button_down_4;
             this.BtnInsOK.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.BtnInsOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.BtnInsOK.FlatAppearance.BorderSize = 0;
             this.BtnInsOK.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Azure;
             this.BtnInsOK.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Azure;

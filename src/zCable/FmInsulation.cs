@@ -90,7 +90,10 @@ namespace CableBuilder
         {
             var instrue = Insulation.Applied;
             if (instrue == false)
+            {
+                DialogResult = DialogResult.OK;
                 return;
+            }
             var thickness = MoMain.Val(tbThkMain.Text);
             if (thickness <= 0)
             {

@@ -179,7 +179,6 @@ namespace CableBuilder
             // 
             // BtnOK
             // 
-            this.BtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.BtnOK.Location = new System.Drawing.Point(423, 617);
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.Size = new System.Drawing.Size(95, 23);
