@@ -212,6 +212,7 @@ namespace CableBuilder.Tests
             unit.FillRate = Convert.ToSingle(fm.tbFillRate.Text);
             unit.DesignFiller("UF1");
             Assert.Equal(25.86f, MoMain.ZCable[0].OuterDia, 3);
+            Assert.Equal(25.86f, MoMain.ZCable[0].FictiDia, 3);    // 연합 가상지름 : 이후 층(시스 두께)의 기준
             Assert.Equal(new[] { "연합/연합(개재물)//0/25.86/1/117.14" }, Rows());
             Assert.Empty(lstBoxes);
         }

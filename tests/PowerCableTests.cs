@@ -201,6 +201,22 @@ namespace CableBuilder.Tests
             Assert.Equal("동테이프 0.080t x 30w 14.02|알루미늄테이프 0.080t x 30w x 2sh 1/3 Open 14.34", string.Join("|", Grid.Rows.Cast<DataRow>().Skip(3).Select(dr => dr["품목명"] + " " + dr["규격"] + " " + dr["외경"])));
         }
 
+        /// <summary>
+        /// 철(알)선외장 : 소선층이 설계표에 쓰이고 대화상자의 입력값이 그 단계의 입력정보에 남는다
+        /// </summary>
+        [Fact]
+        public void WireArmourIsDesignedAndRecordedAsInput()
+        {
+            DesignOneCore(false);
+            quDialog.Enqueue(f => Field<Button>(f, "btnOK").PerformClick());
+            Field<ComboBox>(fm, "cmbArmStyle").SelectedIndex = 2;
+
+            DataRow dr = Grid.Rows.Cast<DataRow>().Last();
+            Hashtable ht = (Hashtable)Field<object[]>(fm, "objMainParam")[Field<int>(fm, "iProcIdx") - 1];
+            Assert.Equal(dr["자재종류"].ToString(), ht["재료 구분"].ToString());
+            Assert.StartsWith(ht["소선수"] + "/" + Convert.ToSingle(ht["와이어 외경"]).ToString("0.00") + " ", dr["규격"].ToString());
+        }
+
         [Fact]
         public void SavedDesignLoadsBackTheSame()
         {

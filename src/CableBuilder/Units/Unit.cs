@@ -79,6 +79,7 @@ namespace CableBuilder
 			MoMain.ZCable[iConCnt].BeforeUnitCoreNbrs = MoMain.ZCable[iConCnt].CoreNbrs;
 			
 			MoMain.ZCable[iConCnt].UnitDia = UnitDia;
+			MoMain.ZCable[iConCnt].FictiDia = FDia;
 			MoMain.ZCable[iConCnt].CoreDia = CoreDia;
 			MoMain.ZCable[iConCnt].iCoreNum = iCoreNum;
 			MoMain.ZCable[iConCnt].iECoreNum = iECoreNum;

@@ -560,7 +560,7 @@ namespace CableBuilder
                         {
                             lbArmStyle.Text = FmTemp.cmbMaterial.Text;
                             _ProcInputData(inputHash, Label29.Tag.ToString(), cmbArmStyle.Text);
-                            InputDel_TapeShield2(inputHash, FmTemp, strProcParam, InputDel.Delete);
+                            InputDel_TapeShield2(inputHash, FmTemp, strProcParam, InputDel.Add);
                             MoMain.ZCable[iConCnt].sProcCode = cd;
                             FmTemp.CWire.Design();
                             if (MoMain.ZCable.Length == 1 && MoMain.ZCable[0].CoreNbrs == 1)
