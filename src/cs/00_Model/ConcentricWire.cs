@@ -44,14 +44,6 @@ namespace CableBuilder
             return cd;
         }
 
-        /// <summary>
-        /// 층심경 기준 원주 점유율 (%)
-        /// </summary>
-        public static float CircCoverage(int WireCount, float WireDiameter, float CenterDia, float WireFactor)
-        {
-            return (float)Math.Round(WireCount * WireDiameter * WireFactor / (Math.PI * CenterDia) * 100, 1);
-        }
-
         // 설계
         public void Design()
         {
@@ -63,7 +55,7 @@ namespace CableBuilder
             Pitch = PitchTimes * (PitchBase == "OD" ? OuterDia : fCenterDia);
             if (sWireFactor <= 0) sWireFactor = MoMain.ew.TwistingFactor(Pitch / fCenterDia);
 
-            Coverage = CircCoverage(WireCount, WireDiameter, fCenterDia, sWireFactor);
+            Coverage = (float)Math.Round(WireCount * WireDiameter * sWireFactor / (Math.PI * fCenterDia) * 100, 1);    // 층심경 기준 원주 점유율 (%)
             TotalArea = (float)Math.Round(WireCount * Math.PI / 4 * WireDiameter * WireDiameter, 2);
 
             int iCoreNbrs = z.CoreNbrs;
