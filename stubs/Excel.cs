@@ -10,9 +10,9 @@ using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlVAlign { xlVAlignCenter = -4108 }
-    public enum XlHAlign { xlHAlignCenter = -4108 }
-    public enum XlLineStyle { xlContinuous = 1 }
+    public enum XlVAlign { xlVAlignCenter = (int)XLAlignmentVerticalValues.Center }
+    public enum XlHAlign { xlHAlignCenter = (int)XLAlignmentHorizontalValues.Center }
+    public enum XlLineStyle { xlContinuous = (int)XLBorderStyleValues.Thin }
     public enum XlFileFormat { xlWorkbookNormal = -4143 }
     public enum XlSaveAsAccessMode { xlExclusive = 3 }
 
@@ -194,35 +194,15 @@ namespace Microsoft.Office.Interop.Excel
             set { SetValue(Area, value); }
         }
 
-        public object Formula
-        {
-            get { return Area.FirstCell().FormulaA1; }
-            set { Area.FormulaA1 = value.ToString().TrimStart('='); }
-        }
+        public object Formula { set { Area.FormulaA1 = value.ToString().TrimStart('='); } }
 
-        public object NumberFormat
-        {
-            get { return Style.NumberFormat.Format; }
-            set { Style.NumberFormat.Format = value.ToString(); }
-        }
+        public object NumberFormat { set { Style.NumberFormat.Format = value.ToString(); } }
 
-        public object VerticalAlignment
-        {
-            get { return XlVAlign.xlVAlignCenter; }
-            set { Style.Alignment.Vertical = XLAlignmentVerticalValues.Center; }
-        }
+        public object VerticalAlignment { set { Style.Alignment.Vertical = (XLAlignmentVerticalValues)(XlVAlign)value; } }
 
-        public object HorizontalAlignment
-        {
-            get { return XlHAlign.xlHAlignCenter; }
-            set { Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center; }
-        }
+        public object HorizontalAlignment { set { Style.Alignment.Horizontal = (XLAlignmentHorizontalValues)(XlHAlign)value; } }
 
-        public object ColumnWidth
-        {
-            get { return Area.FirstColumn().WorksheetColumn().Width; }
-            set { foreach (IXLRangeColumn col in Area.Columns()) col.WorksheetColumn().Width = Convert.ToDouble(value); }
-        }
+        public object ColumnWidth { set { foreach (IXLRangeColumn col in Area.Columns()) col.WorksheetColumn().Width = Convert.ToDouble(value); } }
 
         public Interior Interior { get { return new Interior(Style); } }
         public Font Font { get { return new Font(Style); } }
@@ -246,8 +226,8 @@ namespace Microsoft.Office.Interop.Excel
         private readonly IXLStyle style;
         internal Interior(IXLStyle s) { style = s; }
 
-        public object Color { set { style.Fill.BackgroundColor = XLColor.FromColor((System.Drawing.Color)value); } get { return null; } }
-        public object ColorIndex { set { style.Fill.BackgroundColor = XLColor.FromIndex(Convert.ToInt32(value)); } get { return null; } }
+        public object Color { set { style.Fill.BackgroundColor = XLColor.FromColor((System.Drawing.Color)value); } }
+        public object ColorIndex { set { style.Fill.BackgroundColor = XLColor.FromIndex(Convert.ToInt32(value)); } }
     }
 
     public class Font
@@ -255,7 +235,7 @@ namespace Microsoft.Office.Interop.Excel
         private readonly IXLStyle style;
         internal Font(IXLStyle s) { style = s; }
 
-        public object Size { set { style.Font.FontSize = Convert.ToDouble(value); } get { return style.Font.FontSize; } }
+        public object Size { set { style.Font.FontSize = Convert.ToDouble(value); } }
     }
 
     public class Borders
@@ -265,8 +245,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public object LineStyle
         {
-            set { style.Border.OutsideBorder = XLBorderStyleValues.Thin; style.Border.InsideBorder = XLBorderStyleValues.Thin; }
-            get { return XlLineStyle.xlContinuous; }
+            set { style.Border.OutsideBorder = style.Border.InsideBorder = (XLBorderStyleValues)(XlLineStyle)value; }
         }
     }
 

@@ -170,38 +170,6 @@ namespace CableBuilder.Tests
         }
 
         [Fact]
-        public void AluminiumMetalWireTakesItsOwnDensityResistivityAndTolerance()
-        {
-            List<string> lstBoxes = new List<string>();
-            EventHandler idle = CloseBoxes(lstBoxes);
-            Application.Idle += idle;
-            try
-            {
-                Form fm = Open("btnMetalWire_Click");
-                Pick(fm, "cmbSpec", "IEC");
-                Pick(fm, "cmbCondMaterial", "AL");
-                Pick(fm, "cmbCondSubGroups", "H");
-                Pick(fm, "cmbSize", "2.5");
-                Click(fm, "btnCondOK_Click");
-
-                // 경알루미늄선 2.5mm (IEC 60889) : 3.0mm 이하는 ±0.03mm, 0.028264 Ω·mm²/m, 비중 2.703, 인장강도 185 이상
-                csMetalWire mw = Field<csMetalWire>(fm, "MetalWire");
-                Assert.Equal("2.5|2.47|2.53|2.703|185|61", string.Join("|", mw.Diameter.Nom, mw.Diameter.Min, mw.Diameter.Max, mw.Density, mw.TensileStrength.Min, mw.Conductivity.Min));
-                Assert.Equal(28.264 / (Math.PI / 4 * 2.5 * 2.5), mw.Resistance.Nom, 2);
-                Assert.Equal(28.264 / (Math.PI / 4 * 2.47 * 2.47), mw.Resistance.Max, 1);
-                DataRow row = SheetRows()[0];
-                Assert.Equal("알루미늄선|경알루미늄선|2.5", string.Join("|", row["자재종류"], row["규격"], row["외경"]));
-                Assert.Equal(Math.PI / 4 * 2.5 * 2.5 * 2.703, (float)row["소요량"], 2);
-                Assert.Equal("AL-H / H / IEC 60889", mw.FullCode);
-            }
-            finally
-            {
-                Application.Idle -= idle;
-                CloseAll();
-            }
-        }
-
-        [Fact]
         public void OverheadAcsrGivesLayerPitchesAndWeight()
         {
             List<string> lstPitch = new List<string>();

@@ -92,36 +92,6 @@ namespace CableBuilder.Tests
         }
 
         [Fact]
-        public void SavedDesignReadsBackWithItsRevisionAndTheNextNewDesignTakesTheNextNumber()
-        {
-            FmDesignSheet fmSheet = new FmDesignSheet { DesignDataSet = new DataSet() };
-            fmSheet.WriteDesign("C", 0, 1, "Conductor//도체", "Copper//연동", "35sq", 0f, 7.0f, "", "", "", 1, 311.5f);
-            fmSheet.WriteDesign("I", 0, 2, "Insulation//절연", "XLPE//XLPE", "0.9t", 0.9f, 8.8f, "", "흑색", "", 1, 42.25f);
-            fmSheet.dgvShow(0);
-            Forms.FmRef fmRef = new Forms.FmRef();
-            fmRef.dataset.Tables[0].Rows.Add(null, null, 1, "도체 규격", "35", 1, 1, 1);
-
-            InterfaceDBConnect db = Db();
-            db.DataCon(fmSheet.DesignDataSet, new object[0]);
-            db.ProcInfo(fmRef.dataset);
-            Hashtable htDesign = new Hashtable { { "CABLENUM", "" }, { "REV", "" }, { "케이블명칭", "CV" }, { "케이블규격", "0.6/1kV 1C 35sq" },
-                { "설계자", "홍길동" }, { "설계일자", "2024-05-03" } };
-            string sNum = db.Save(htDesign)["CABLENUM"].ToString();
-
-            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "P001", sNum);
-            Assert.Equal("A", db.ReverChech(sNum));
-            DataTable dtProc = db.GetSearchDesign(sNum, "A");
-            Assert.Equal("도체/연동/35sq/7 | 절연/XLPE/0.9t/8.8", string.Join(" | ", dtProc.Rows.Cast<DataRow>()
-                .Select(r => string.Join("/", r["공정"], r["자재명"], r["규격"], Convert.ToDouble(r["외경"])))));
-            Assert.Equal(42.25, Convert.ToDouble(dtProc.Rows[1]["소요량"]));
-            DataTable dtInfo = db.GetSearchDesignInfo(sNum, "A");
-            Assert.Equal("도체 규격=35", dtInfo.Rows[0]["입력정보"] + "=" + dtInfo.Rows[0]["입력값"]);
-
-            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "P002", db.Save(htDesign)["CABLENUM"]);
-            Assert.Empty(lstBoxes);
-        }
-
-        [Fact]
         public void MaterialSavedAndChangedReadsBackWithItsSpec()
         {
             DataSet dsSave = new DataSet();

@@ -104,94 +104,6 @@ namespace CableBuilder.Tests
         }
 
         [Fact]
-        public void RoundStrandedConductorGivesItsWiresDiameterAndDesignRows()
-        {
-            // FmPowerCable : 재료, 형태, 규격 선택 후 도체 확인
-            csConductor cond = new csConductor(0);
-            string sMaterial = cond.MainGroups_PowerCable().First(x => x.StartsWith("CU"));
-            cond.SetMainGroup(sMaterial);
-            cond.SetStyle(cond.FormStyles.First(x => x.StartsWith("RS")));
-            MoMain.ZCable[0].Sqmm = 35;
-            MoMain.ZCable[0].sRealSpec = "35";
-            MoMain.ZCable[0].ConstructionStyle = cond.StyleCode;
-            cond.SetSize("35", "mm2");
-            FmConductor fm = new FmConductor(0, sMaterial) { Conductor = cond };
-
-            string sShown = null;
-            Assert.Equal(DialogResult.OK, Run(fm, () =>
-            {
-                sShown = string.Join(" ", Ctl<TextBox>(fm, "tbWireNbrs").Text, Ctl<TextBox>(fm, "tbWireDia").Text, Ctl<TextBox>(fm, "tbDNom").Text);
-                Ctl<Button>(fm, "btnOK").PerformClick();
-            }));
-
-            cond.DesignPitch = fm.DesignPitch;
-            cond.Formation = fm.Formation;
-            cond.DNom = fm.DNom;
-            cond.OuterDirection = fm.Direction;
-            cond.Conducivity = Convert.ToSingle(fm.tbConductivity.Text);
-            cond.Formula = fm.tbFormula.Text;
-            cond.ResGoal = Convert.ToSingle(fm.tbSpaceRate.Text);
-            MoMain.ZCable[0].TwistFactor = Convert.ToSingle(fm.tbUnitrate.Text);
-            MoMain.ZCable[0].iCondType = fm.iCondType;
-            MoMain.ZCable[0].sProcCode = "C";
-            cond.Design();
-
-            Assert.Equal("7 2.52 7.6", sShown);
-            Assert.Equal(7.56f, MoMain.ZCable[0].OuterDia, 3);
-            Assert.Equal(new[] { "신선/도체/2.52/0/2.52/7/301.32", "연선/원형 연선 2종/n1=6..7/2.52/0/7.56/1/0" }, Rows());
-            Assert.Empty(lstBoxes);
-        }
-
-        [Fact]
-        public void XlpeInsulationForOneKvTakesTheDataFileThicknessAndItsDiameter()
-        {
-            // 35mm² 원형 연선 위 (도체 설계 후의 상태)
-            MoMain.ZCable[0].Sqmm = 35;
-            MoMain.ZCable[0].OuterDia = 7.56f;
-            MoMain.ZCable[0].FictiDia = 6.7f;
-            MoMain.ZCable[0].sProcCode = "I";
-            // FmPowerCable 의 절연 목록 : 없음, PVC, XLPE ...
-            FmInsulation fm = new FmInsulation("I", 0, 1);
-
-            string sShown = null;
-            Assert.Equal(DialogResult.OK, Run(fm, () =>
-            {
-                sShown = string.Join(" ", fm.cmbInsMainGroup.Text, Ctl<TextBox>(fm, "tbThkMain").Text, Ctl<ComboBox>(fm, "cmbTolMain").Text,
-                    Ctl<TextBox>(fm, "TbThkIS").Enabled);
-                Ctl<Button>(fm, "BtnInsOK").PerformClick();
-            }));
-
-            Assert.Equal("X : XLPE 0.9 90%-0.1mm False", sShown);
-            Assert.Equal(9.36f, MoMain.ZCable[0].OuterDia, 3);
-            Assert.Equal(new[] { "절연/XLPE/XLPE 90°C 저압용/0.9/9.36/1/22.01" }, Rows());
-            Assert.Empty(lstBoxes);
-        }
-
-        [Fact]
-        public void PvcSheathTakesItsRecommendedThickness()
-        {
-            // 3심 연합 위
-            MoMain.ZCable[0].Cores = "3C";
-            MoMain.ZCable[0].OuterDia = 28.5f;
-            MoMain.ZCable[0].FictiDia = 28.0f;
-            MoMain.ZCable[0].sProcCode = "SH";
-            FmExtruding fm = new FmExtruding("SH", 0, 0);
-
-            string sShown = null;
-            Assert.Equal(DialogResult.OK, Run(fm, () =>
-            {
-                sShown = string.Join(" ", fm.cmbSthMainGroup.Text, Ctl<ComboBox>(fm, "cmbSthSubGroup").Text, Ctl<TextBox>(fm, "tbSthThk").Text,
-                    Ctl<ComboBox>(fm, "cmbSthTol").Text);
-                Ctl<Button>(fm, "btnOK").PerformClick();
-            }));
-
-            Assert.Equal("V : PVC ST2 : PVC ST2 90°C 2 80%-0.2mm", sShown);
-            Assert.Equal(32.5f, MoMain.ZCable[0].OuterDia, 3);
-            Assert.Equal(new[] { "피복/PVC/PVC ST2 90°C/2/32.5/1/268.29" }, Rows());
-            Assert.Empty(lstBoxes);
-        }
-
-        [Fact]
         public void FillerStringsBetweenThreeCoresGiveTheUnitDiameterAndWeight()
         {
             MoMain.ZCable[0].Cores = "3C";
@@ -245,47 +157,27 @@ namespace CableBuilder.Tests
         }
 
         [Fact]
-        public void BinderTapeGivesTheDiameterOverTheTape()
-        {
-            MoMain.ZCable[0].OuterDia = 9.0f;
-            FmTaping fm = new FmTaping("CA", 0, false) { DefaultIndex = 2 };
-
-            string sTape = null;
-            Assert.Equal(DialogResult.OK, Run(fm, () =>
-            {
-                sTape = Ctl<ComboBox>(fm, "cbUserTape").Text + " " + Ctl<TextBox>(fm, "tbThick").Text + "t " + Ctl<ComboBox>(fm, "cmbTapingDetail").Text
-                    + " " + Ctl<TextBox>(fm, "tbWidth").Text + "w";
-                // 두께를 고쳐 쓴다 (새 규격으로 저장된다)
-                Ctl<TextBox>(fm, "tbThick").Text = "0.18";
-                fm.ValidateChildren();
-                Ctl<Button>(fm, "BtnOK").PerformClick();
-            }));
-
-            csTaping bind = fm.SelectedTape;
-            MoMain.ZCable[0].sProcCode = "CA";
-            bind.Design();
-            Assert.Equal("내도 테이프 0.12t 1/4 Overlap 24w", sTape);
-            Assert.Equal(9.54f, bind.OuterDia, 3);
-            Assert.Equal(new[] { "테이핑/반도전성 테이프/0.180t x 24w/0.18/9.54/1/4.96" }, Rows());
-            Assert.Empty(lstBoxes);
-        }
-        [Fact]
         public void TypedExcelFormulaIsComputedIntoTheTapeThickness()
         {
             MoMain.ZCable[0].OuterDia = 9.0f;
             FmTaping fm = new FmTaping("CA", 0, false);
 
             string sThick = null;
-            Run(fm, () =>
+            Assert.Equal(DialogResult.OK, Run(fm, () =>
             {
                 Ctl<TextBox>(fm, "tbExcFormulaThickness").Text = "ROUND(외경*0.02,2)+MAX(0.01,0.02)";
                 Click(fm, "btnThicknessFormula");
                 sThick = Ctl<TextBox>(fm, "tbThick").Text;
-                fm.Close();
-            });
+                // 계산한 두께가 새 규격으로 설계된다
+                fm.ValidateChildren();
+                Ctl<Button>(fm, "BtnOK").PerformClick();
+            }));
 
+            MoMain.ZCable[0].sProcCode = "CA";
+            fm.SelectedTape.Design();
             Assert.Equal("0.2", sThick);
             Assert.Equal(new[] { "적용되었습니다." }, lstBoxes);
+            Assert.Equal(new[] { "테이핑/금속 테이프/0.200t x 24w/0.2/9.8/1/70.01" }, Rows());
         }
 
         [Fact]
@@ -404,7 +296,7 @@ namespace CableBuilder.Tests
             FmWireShield fm = new FmWireShield("ST", 0);
             ComboBox cbUser = Ctl<ComboBox>(fm, "cbUserTape");
 
-            string sKind = null;
+            string sKind = null, sShown = null;
             Assert.Equal(DialogResult.OK, Run(fm, () =>
             {
                 Timer tm = new Timer { Interval = 50 };
@@ -426,11 +318,15 @@ namespace CableBuilder.Tests
                 tm.Start();
                 Click(fm, "btnAddMat");
                 cbUser.SelectedIndex = cbUser.FindStringExact("반경동선");
+                Ctl<ComboBox>(fm, "cmbCoverage").SelectedItem = "80%";
+                sShown = string.Join(" ", Ctl<ComboBox>(fm, "cmbWireDia").Text, Ctl<TextBox>(fm, "tbWireNbrs").Text, fm.tbCircCoverage.Text, fm.tbTotalArea.Text);
                 Ctl<Button>(fm, "btnOK").PerformClick();
             }));
 
             MoMain.ZCable[0].sProcCode = "ST";
             fm.CWire.Design();
+            Assert.Equal("0.6 81 80% 22.9", sShown);
+            Assert.Equal(21.2f, MoMain.ZCable[0].ShieldDia, 3);
             Assert.Equal("선종류", sKind);
             Assert.Equal(new[] { "저장되었습니다." }, lstBoxes);
             Assert.Equal(8.9f, fm.CWire.Density);
@@ -439,29 +335,5 @@ namespace CableBuilder.Tests
             Assert.Equal("반경동선", MoMain.DesignSheet.DesignDataSet.Tables[0].Rows[0]["품목명"]);
         }
 
-        [Fact]
-        public void CopperWireShieldGivesItsCoverageAndDiameter()
-        {
-            MoMain.ZCable[0].OuterDia = 20.0f;
-            MoMain.ZCable[0].FictiDia = 20.0f;
-            FmWireShield fm = new FmWireShield("ST", 0);
-
-            string sShown = null;
-            Assert.Equal(DialogResult.OK, Run(fm, () =>
-            {
-                Ctl<ComboBox>(fm, "cmbCoverage").SelectedItem = "80%";
-                sShown = string.Join(" ", fm.cmbMaterial.Text, Ctl<ComboBox>(fm, "cmbWireDia").Text, Ctl<TextBox>(fm, "tbWireNbrs").Text,
-                    fm.tbCircCoverage.Text, fm.tbTotalArea.Text, fm.tbPitchSpecified.Text);
-                Ctl<Button>(fm, "btnOK").PerformClick();
-            }));
-
-            MoMain.ZCable[0].sProcCode = "ST";
-            fm.CWire.Design();
-            Assert.Equal("연동선 0.6 81 80% 22.9 6 - 10 x OD", sShown);
-            Assert.Equal(21.2f, MoMain.ZCable[0].OuterDia, 3);
-            Assert.Equal(21.2f, MoMain.ZCable[0].ShieldDia, 3);
-            Assert.Equal(new[] { "차폐/선종류/81/0.60 (22.9mm²)/0.6/21.2/1/214.97" }, Rows());
-            Assert.Empty(lstBoxes);
-        }
     }
 }

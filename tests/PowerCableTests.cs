@@ -25,6 +25,8 @@ namespace CableBuilder.Tests
         private readonly HashSet<Form> hsDone = new HashSet<Form>();
         private readonly FmMain fmMain;
         private readonly FmPowerCable fm;
+        /// <summary>절연 대화상자가 보인 허용차와 내부 반도전층 두께 칸의 사용 여부</summary>
+        private string sInsShown;
 
         private static FileServer StartServer()
         {
@@ -130,7 +132,7 @@ namespace CableBuilder.Tests
             quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
             Invoke(fm, "BtnCondMainOK_Click");
 
-            quDialog.Enqueue(f => Invoke(f, "BtnInsOK_Click"));
+            quDialog.Enqueue(f => { sInsShown = Field<ComboBox>(f, "cmbTolMain").Text + " " + Field<TextBox>(f, "TbThkIS").Enabled; Invoke(f, "BtnInsOK_Click"); });
             Select("cmbInsMainGroup", "X : XLPE");
 
             if (blSheath)
@@ -149,6 +151,7 @@ namespace CableBuilder.Tests
             Assert.Equal(new[] { "C", "C", "I", "SH" }, Column("공정코드"));
             Assert.Equal(new[] { "2.52", "n2=12..19/2.52", "XLPE 90°C 저압용", "PVC ST2 90°C" }, Column("규격"));
             Assert.Equal(new[] { "0", "0", "1.1", "1.5" }, Column("층두께"));
+            Assert.Equal("90%-0.1mm False", sInsShown);
             Assert.Equal(new[] { "2.52", "11.5", "13.7", "16.7" }, Column("외경"));
             Assert.StartsWith("16.7/", Text("LaZCableDia"));
             Assert.Equal("0.6/1 kV CV", Text("tbCableName"));
@@ -242,6 +245,12 @@ namespace CableBuilder.Tests
             // 불러온 설계도 이어서 고칠 수 있다 : 공정 취소는 마지막 층(시스)을 뺀다
             Invoke(fm, "btnProcCancel_Click");
             Assert.Equal(new[] { "C", "C", "I" }, Column("공정코드"));
+
+            // 다음 새 설계는 다음 번호
+            Invoke(fm, "btnRedesign_Click");
+            DesignOneCore();
+            Invoke(fm, "DataSave");
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "P002|A", Text("tbCableNum") + "|" + Text("tbRev"));
         }
 
         [Fact]
@@ -315,6 +324,49 @@ namespace CableBuilder.Tests
 
             Assert.Equal(new[] { "구매후 이용가능합니다." }, lstMessage);
             Assert.Null(Application.OpenForms["FmCableCodeMake"]);
+        }
+
+        [Fact]
+        public void TrialUserIsRefusedUserManagement()
+        {
+            Field<ToolStripMenuItem>(fm, "tsmUserManage").PerformClick();
+
+            Assert.Equal(new[] { "구매후 이용할수 있습니다." }, lstMessage);
+            Assert.Null(Application.OpenForms["FmUserManage"]);
+        }
+
+        /// <summary>
+        /// 고객지원 → CableBuilder 정보 : 사용자 정보를 보이는 시작 화면 (전력케이블 설계 버튼 없이)
+        /// </summary>
+        [Fact]
+        public void InfoShowsTheLauncherWithoutItsPowerCableButton()
+        {
+            Field<ToolStripMenuItem>(fm, "tsmnuInfo").PerformClick();
+
+            FmMain fmInfo = Application.OpenForms.OfType<FmMain>().Last();
+            Assert.NotSame(fmMain, fmInfo);
+            Assert.True(fmInfo.Visible);
+            Assert.False(fmInfo.btnPowerCable.Visible);
+            Assert.Equal("평가판 (Guest)", fmInfo.Controls["lbMemberType"].Text);
+        }
+
+        /// <summary>
+        /// SQL 조회 (Ctrl+F12) : 저장이 실행한 쿼리가 보인다
+        /// </summary>
+        [Fact]
+        public void SqlLogShowsTheStatementsOfASave()
+        {
+            DesignOneCore();
+            TextBox tbQry = Field<TextBox>(MoMain.SqlQryWrite, "tbQry");
+            int iBefore = tbQry.TextLength;
+            Invoke(fm, "DataSave");
+
+            Invoke(fm, "ProcessCmdKey", new Message(), Keys.Control | Keys.F12);
+
+            Assert.True(MoMain.SqlQryWrite.Visible);
+            Assert.Contains("SELECT MAX(RIGHT(CABLE_NUM, 3)) + 1 AS NUM FROM PRD_DESIGN", tbQry.Text.Substring(iBefore));
+            Assert.Contains("INSERT INTO PRD_DESIGN_PROC", tbQry.Text.Substring(iBefore));
+            MoMain.SqlQryWrite.Hide();
         }
 
         [Fact]

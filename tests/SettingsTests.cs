@@ -268,6 +268,7 @@ namespace CableBuilder.Tests
         [Fact]
         public void ErpSettingsSavedReadBackAndMssqlConDecryptsThePassword()
         {
+            Db();
             string[] sTyped = { "localhost", "1433", "ERPDB", "cable", "비밀!pw1" };
             string[] sBoxes = { "tbServerIp", "tbServerPort", "tbDatabaseName", "tbDatabaseId", "tbDatabasePassword" };
             string[] sRead = null;
@@ -297,6 +298,7 @@ namespace CableBuilder.Tests
         [Fact]
         public void EmptyRequiredFieldIsRefusedWithTheScreensMessage()
         {
+            Db();
             Modals m = new Modals()
                 .Then("FmPreferences", f => Click(f, "btnBasCodeADd"))
                 .Then("FmBasCode", f =>

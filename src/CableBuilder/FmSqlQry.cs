@@ -22,15 +22,10 @@ namespace CableBuilder
             set
             {
                 sQry = value;
-                tbQry.AppendText("[" + DateTime.Now.ToString("HH:mm:ss") + "]" + Environment.NewLine + value + Environment.NewLine);
+                tbQry.AppendText(value + Environment.NewLine);
             }
         }
         private string sQry = string.Empty;
-
-        private void btnClear_Click(object sender, EventArgs e)
-        {
-            tbQry.Clear();
-        }
 
         /// <summary>
         /// 닫으면 숨긴다 (계속 기록)

@@ -135,7 +135,7 @@ namespace CableBuilder.Forms
         }
 
         /// <summary>
-        /// 이 설계의 원가가 없으면 새로 만든다 : 기준은 마지막에 계산한 원가를 따르고, 없으면 공수 기준, 난이도 1
+        /// 이 설계의 원가가 없으면 새로 만든다 : 공수 기준, 난이도 1
         /// </summary>
         private void NewCostRow(string sCableNum, string sRev)
         {
@@ -145,15 +145,6 @@ namespace CableBuilder.Forms
             dr["REV"] = sRev;
             dr["LABOR_TYPE"] = dr["EXPENSE_TYPE"] = "M";
             dr["WORK_DEGREE"] = 1;
-
-            DataRow drRef = ifdbCon.getSearch_STANDARDCOST(new Hashtable()).Tables[0].Rows.Cast<DataRow>()
-                .OrderByDescending(r => r["COST_DATE"].ToString()).FirstOrDefault();
-            if (drRef != null)
-            {
-                foreach (string sCol in new string[] { "MH_WORKTIME", "MH_LABOR_COST", "MH_EXPENSE_COST", "INDI_METERIAL_COST_RATE", "INDI_LABOR_COST_RATE",
-                                                       "LABOR_TYPE", "EXPENSE_TYPE", "LABOR_RATE", "EXPENSE_RATE", "WORK_DEGREE" })
-                    dr[sCol] = drRef[sCol];
-            }
 
             DataTable dtDesignMst = ifdbCon.DataSetFill(string.Format("SELECT ITEM_CODE, DESIGN_DATE FROM PRD_DESIGN WHERE CABLE_NUM = '{0}' AND REV = '{1}'",
                 sCableNum.Replace("'", "''"), sRev.Replace("'", "''"))).Tables[0];

@@ -25,7 +25,6 @@ namespace CableBuilder
             this.tbDatabaseId = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.tbDatabasePassword = new System.Windows.Forms.TextBox();
-            this.btnConnTest = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -111,16 +110,6 @@ namespace CableBuilder
             this.tbDatabasePassword.Size = new System.Drawing.Size(200, 21);
             this.tbDatabasePassword.TabIndex = 9;
             // 
-            // btnConnTest
-            // 
-            this.btnConnTest.Location = new System.Drawing.Point(12, 170);
-            this.btnConnTest.Name = "btnConnTest";
-            this.btnConnTest.Size = new System.Drawing.Size(120, 25);
-            this.btnConnTest.TabIndex = 10;
-            this.btnConnTest.Text = "연결 테스트";
-            this.btnConnTest.UseVisualStyleBackColor = true;
-            this.btnConnTest.Click += new System.EventHandler(this.btnConnTest_Click);
-            // 
             // btnSave
             // 
             this.btnSave.Location = new System.Drawing.Point(138, 170);
@@ -156,7 +145,6 @@ namespace CableBuilder
             this.Controls.Add(this.tbDatabaseId);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.tbDatabasePassword);
-            this.Controls.Add(this.btnConnTest);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -179,7 +167,6 @@ namespace CableBuilder
         private System.Windows.Forms.TextBox tbDatabaseId;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.TextBox tbDatabasePassword;
-        private System.Windows.Forms.Button btnConnTest;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;
     }

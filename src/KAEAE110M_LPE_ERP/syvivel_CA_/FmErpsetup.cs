@@ -84,22 +84,6 @@ namespace CableBuilder
             }
         }
 
-        private void btnConnTest_Click(object sender, EventArgs e)
-        {
-            if (!InputCheck()) return;
-
-            try
-            {
-                if (ifdbCon.MssqlCon(tbServerIp.Text.Trim(), tbServerPort.Text.Trim(), tbDatabaseName.Text.Trim(), tbDatabaseId.Text.Trim(),
-                    clSecurity.Encrypt(tbDatabasePassword.Text, sKey)))
-                    MessageBox.Show("ERP 서버에 연결되었습니다.");
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("ERP 서버에 연결할 수 없습니다.\r\n" + ex.Message, "연결오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
         private void btnClose_Click(object sender, EventArgs e)
         {
             Close();

@@ -20,7 +20,6 @@ namespace CableBuilder.Forms.Setup
             this.lbUserName = new System.Windows.Forms.Label();
             this.tbUserName = new System.Windows.Forms.TextBox();
             this.chkNetwork = new System.Windows.Forms.CheckBox();
-            this.btnTest = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -67,16 +66,6 @@ namespace CableBuilder.Forms.Setup
             this.chkNetwork.Text = "메인 컴퓨터의 데이터베이스 사용";
             this.chkNetwork.UseVisualStyleBackColor = true;
             // 
-            // btnTest
-            // 
-            this.btnTest.Location = new System.Drawing.Point(12, 102);
-            this.btnTest.Name = "btnTest";
-            this.btnTest.Size = new System.Drawing.Size(80, 25);
-            this.btnTest.TabIndex = 5;
-            this.btnTest.Text = "접속 확인";
-            this.btnTest.UseVisualStyleBackColor = true;
-            this.btnTest.Click += new System.EventHandler(this.btnTest_Click);
-            // 
             // btnSave
             // 
             this.btnSave.Location = new System.Drawing.Point(198, 102);
@@ -109,7 +98,6 @@ namespace CableBuilder.Forms.Setup
             this.Controls.Add(this.lbUserName);
             this.Controls.Add(this.tbUserName);
             this.Controls.Add(this.chkNetwork);
-            this.Controls.Add(this.btnTest);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
             this.Name = "FmSubUserManage";
@@ -123,7 +111,6 @@ namespace CableBuilder.Forms.Setup
         private System.Windows.Forms.Label lbUserName;
         private System.Windows.Forms.TextBox tbUserName;
         private System.Windows.Forms.CheckBox chkNetwork;
-        private System.Windows.Forms.Button btnTest;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;
     }

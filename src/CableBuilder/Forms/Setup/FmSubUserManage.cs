@@ -28,25 +28,6 @@ namespace CableBuilder.Forms.Setup
             chkNetwork.Checked = cc.GetAppConfig("DB_NETWORK") != "False";
         }
 
-        private void btnTest_Click(object sender, EventArgs e)
-        {
-            FmUserPassWord fm = new FmUserPassWord();
-            if (fm.ShowDialog(this) != DialogResult.OK)
-            {
-                return;
-            }
-
-            int iRet = -1;
-            try
-            {
-                iRet = new NetworkConnector().TryConnectNetwork(tbServerName.Text, tbUserName.Text, fm.tbPassword.Text);
-            }
-            catch (Exception)
-            {
-            }
-            MessageBox.Show(iRet == 0 ? "접속되었습니다." : "서버접속 에러 코드 : " + iRet.ToString(), "안내");
-        }
-
         private void btnSave_Click(object sender, EventArgs e)
         {
             if (chkNetwork.Checked && (tbServerName.Text.Trim() == "" || tbUserName.Text.Trim() == ""))
