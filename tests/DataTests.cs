@@ -222,6 +222,7 @@ namespace CableBuilder.Tests
                 Pick(fm, "cmbMatCond", "H");
                 Click(fm, "BtnCondOK_Click");       // 가운데 규격 240 (30/3.2+7/3.2)이 먼저 골라진다
                 Pick(fm, "cmbSize", "410 ");         // 26/4.5+7/3.5
+                Field<ComboBox>(fm, "cmbGrease").SelectedIndex = 2;     // 중충진
                 Click(fm, "BtnSizeOK_Click");
 
                 // 강심 1층(6가닥)과 알루미늄 2층 : 규정 피치비(바깥층부터)와 설계 피치비
@@ -236,6 +237,7 @@ namespace CableBuilder.Tests
                 Assert.Equal("경알루미늄선|4.5|26", string.Join("|", rows[4]["자재종류"], rows[4]["외경"], rows[4]["단위수"]));
                 Assert.Equal(Strand(4.5, 2.73, new[] { 10, 15.0, 255 }, new[] { 16, 24.0, 340 }), (float)rows[4]["소요량"], 1);
                 Assert.Equal(28.5f, (float)rows.Last()["외경"]);
+                Assert.Equal(34.28, (float)rows[3]["소요량"], 1);     // 그리스 : 바깥 알루미늄층 16가닥의 빈 면적
 
                 Click(fm, "btnDesignSheet_Click");
                 Click(fm, "btnTestReport_Click");

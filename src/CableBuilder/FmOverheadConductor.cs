@@ -668,6 +668,7 @@ namespace CableBuilder
 
             Steel.OD = iODD;
 
+            int iOut = (int)(((Steel.OD + Alumi.WireDia) * 3.14) / Alumi.WireDia);
             // GREASE 중량...       
             float kWT;
             EmptyArea = 0f;
@@ -678,7 +679,7 @@ namespace CableBuilder
                     break;
                 case 2: // MediumGrease...
                     kWT = (float)(Math.Pow(Alumi.OD, 2.0) - Math.Pow(Alumi.WireDia, 2.0) * Alumi.WireNbrs - Math.Pow(Steel.WireDia, 2.0) * Steel.WireNbrs) * 3.14f / 4 * 0.9f;
-                    EmptyArea = MoMain.ew.ConductorEmptyAreaOuter(Alumi.OD, Alumi.WireDia, Convert.ToInt32(fTmp)) ;
+                    EmptyArea = MoMain.ew.ConductorEmptyAreaOuter(Alumi.OD, Alumi.WireDia, iOut + (Alumi.Layers - 1) * 6) ;
                     kWT -= EmptyArea* 0.9f;
                     break;
                 case 3: // FullGrease...
@@ -693,7 +694,6 @@ namespace CableBuilder
 
             fRate = 0f;
             iODD = Steel.OD;
-            int iOut = (int)(((Steel.OD + Alumi.WireDia) * 3.14) / Alumi.WireDia);
             for (int jj = Steel.Layers + 1; jj <= PitchDesign.Length - 1; jj++)
             {
                 cPitch = Convert.ToSingle(PitchDesign[jj]);
