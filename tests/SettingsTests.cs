@@ -150,6 +150,7 @@ namespace CableBuilder.Tests
                     dr["UNIT_VALUE"] = "0.6/1kV";
                     dr["PARAM_NAME"] = "시험계수";
                     dr["PARAM_VALUE"] = "1.5";
+                    dr["ITEM_SPEC"] = "시험규격";
                     Click(f, "btnSave");
                 })
                 .Then("FmFormulaSetup", f => Click(f, "btnClose"))
@@ -159,6 +160,7 @@ namespace CableBuilder.Tests
                     DataGridView dgv = Find<DataGridView>(f, "dgvMain");
                     DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PARAM_NAME"].Value.ToString() == "시험계수");
                     Assert.Equal("1.5", row.Cells["PARAM_VALUE"].Value.ToString());
+                    Assert.Equal("시험규격", row.Cells["ITEM_SPEC"].Value.ToString());
                     Assert.Equal("기준명,기준값,자재규격,계산식이름,계산식값,사용여부",
                         string.Join(",", dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Take(6).Select(c => c.HeaderText)));
                     dgv.CurrentCell = row.Cells["PARAM_NAME"];

@@ -87,6 +87,8 @@ namespace CableBuilder
                                 else { sb.AppendLine(string.Format("      ,UNIT_WIRENUM = {0} ", toSqlNumber(dsAllTable.Tables[0].Rows[i]["UNIT_WIRENUM"].ToString()))); }
                                 if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["UNIT_VALUE2"].ToString())) { sb.AppendLine(string.Format("      ,UNIT_VALUE2 = ''", dsAllTable.Tables[0].Rows[i]["UNIT_VALUE2"].ToString())); }
                                 else { sb.AppendLine(string.Format("      ,UNIT_VALUE2 = {0} ", addParam(prms, dsAllTable.Tables[0].Rows[i]["UNIT_VALUE2"].ToString()))); }
+                                if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["ITEM_SPEC"].ToString())) { sb.AppendLine(string.Format("      ,ITEM_SPEC = ''")); }
+                                else { sb.AppendLine(string.Format("      ,ITEM_SPEC = {0} ", addParam(prms, dsAllTable.Tables[0].Rows[i]["ITEM_SPEC"].ToString()))); }
                                 if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["ITEM_SEQ"].ToString())) { sb.AppendLine(string.Format("      ,ITEM_SEQ = NULL")); }
                                 else { sb.AppendLine(string.Format("      ,ITEM_SEQ = {0} ", toSqlNumber(dsAllTable.Tables[0].Rows[i]["ITEM_SEQ"].ToString()))); }
                                 if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["PARAM_VALUE"].ToString())) { sb.AppendLine(string.Format("      ,PARAM_VALUE = ''", dsAllTable.Tables[0].Rows[i]["PARAM_VALUE"].ToString())); }
@@ -139,7 +141,7 @@ namespace CableBuilder
                                 sb = new StringBuilder();
                                 prms = new List<object>();
                                 sb.AppendLine("INSERT INTO BAS_FORMULA_PARAM ");
-                                sb.AppendLine("\t\t\t\t(UNIT_NAME, UNIT_VALUE, PARAM_NAME, PARAM_VALUE, PARAM_USE, ITEM_SEQ, UNIT_VALUE2, UNIT_SQMM, UNIT_WIRENUM, UNIT_CORES, CABLE_CODE) ");
+                                sb.AppendLine("\t\t\t\t(UNIT_NAME, UNIT_VALUE, PARAM_NAME, PARAM_VALUE, PARAM_USE, ITEM_SEQ, UNIT_VALUE2, ITEM_SPEC, UNIT_SQMM, UNIT_WIRENUM, UNIT_CORES, CABLE_CODE) ");
                                 sb.Append(string.Format("\t\tVALUES\t({0}", addParam(prms, dsAllTable.Tables[0].Rows[i]["UNIT_NAME"].ToString())));
                                 if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["UNIT_VALUE"].ToString())) { sb.Append(string.Format(", ''")); }
                                 else { sb.Append(string.Format(", {0}", addParam(prms, dsAllTable.Tables[0].Rows[i]["UNIT_VALUE"].ToString()))); }
@@ -153,6 +155,8 @@ namespace CableBuilder
                                 else { sb.Append(string.Format(", {0}", toSqlNumber(dsAllTable.Tables[0].Rows[i]["ITEM_SEQ"].ToString()))); }
                                 if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["UNIT_VALUE2"].ToString())) { sb.Append(string.Format(", ''")); }
                                 else { sb.Append(string.Format(", {0}", addParam(prms, dsAllTable.Tables[0].Rows[i]["UNIT_VALUE2"].ToString()))); }
+                                if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["ITEM_SPEC"].ToString())) { sb.Append(string.Format(", ''")); }
+                                else { sb.Append(string.Format(", {0}", addParam(prms, dsAllTable.Tables[0].Rows[i]["ITEM_SPEC"].ToString()))); }
                                 if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["UNIT_SQMM"].ToString())) { sb.Append(string.Format(", ''")); }
                                 else { sb.Append(string.Format(", {0}", addParam(prms, dsAllTable.Tables[0].Rows[i]["UNIT_SQMM"].ToString()))); }
                                 if (string.IsNullOrEmpty(dsAllTable.Tables[0].Rows[i]["UNIT_WIRENUM"].ToString())) { sb.Append(string.Format(", 0")); }
