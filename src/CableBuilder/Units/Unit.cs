@@ -152,6 +152,7 @@ namespace CableBuilder
 				}
 
 			}
+			else MoMain.ZCable[iConCnt].EmptyArea = cc;
 			return true;
 		}
 		public bool? DesignFiller(string sProcCode)

@@ -57,6 +57,7 @@ namespace CableBuilder
             PointF J = new PointF(0, 1);
 
             HashBank.Add("π", PI);
+            HashBank.Add("PI", PI);
             HashBank.Add("e", ST);
             HashBank.Add("j", J);
         }

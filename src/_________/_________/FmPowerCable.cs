@@ -185,6 +185,7 @@ namespace CableBuilder
 
             #region 
 
+            _insName = _SheathName = string.Empty;
             AllTextBoxClear();
             iCondCount = 0;
             MoMain.ZCable[iConCnt].iConProcSeq = 0;
@@ -307,6 +308,7 @@ namespace CableBuilder
             else if ((ProcCancel.EnumProcCancel)objs[1] == ProcCancel.EnumProcCancel.Insulator)
             {
                 MoMain.ZCable[iCondCount - 1].iConProcSeq -= 1;
+                if (iCondCount - 1 == iConCnt) InsName = "";
             }
             else if ((ProcCancel.EnumProcCancel)objs[1] == ProcCancel.EnumProcCancel.Shielding)
             {
@@ -331,6 +333,7 @@ namespace CableBuilder
             else if ((ProcCancel.EnumProcCancel)objs[1] == ProcCancel.EnumProcCancel.Cover)
             {
                 MoMain.ZCable[iConCnt].iConProcSeq -= 1;
+                SheathName = "";
             }
 
             iProcIdx -= 1;

@@ -677,6 +677,7 @@ namespace CableBuilder
             this.ccButton1.Tag = "계산 적용";
             this.ccButton1.Text = "Apply";
             this.ccButton1.UseVisualStyleBackColor = false;
+            this.ccButton1.Click += new System.EventHandler(this.btnThicknessFormula_Click);
             // 
             // btnColorAdd
             // 

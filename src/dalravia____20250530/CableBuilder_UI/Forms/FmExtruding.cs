@@ -377,6 +377,14 @@ namespace CableBuilder
                     {
                         MoMain.ZCable[iConCnt].sUserItemCode = "";
                     }
+                    if (wHash.ContainsKey("SPEC"))
+                    {
+                        MoMain.ZCable[iConCnt].sUserSpec = wHash["SPEC"].ToString();
+                    }
+                    else
+                    {
+                        MoMain.ZCable[iConCnt].sUserSpec = "";
+                    }
                     MoMain.ZCable[iConCnt].sUserSeq = MatSeq;
                     if (wHash.ContainsKey("UNIT_PRICE"))
                     {
@@ -402,6 +410,7 @@ namespace CableBuilder
             else if (sProc_Code == HardCoding.emProc_Code.UFS.ToString() && blCenter == false)
             {
                 csunit = new csUnit(iConCnt);
+                csunit.DesignInterStice(sProc_Code);
             }
 
             wHash = new Hashtable();
