@@ -191,8 +191,10 @@ namespace CableBuilder.Tests
             Assert.Empty(lstBoxes);
         }
 
-        [Fact]
-        public void FillerStringsBetweenThreeCoresGiveTheUnitDiameterAndWeight()
+        [Theory]
+        [InlineData("", "117.14")]
+        [InlineData("PI * 8 * 0.04 * 1.4", "1.41")]     // 창이 알려 주는 이름 PI : 파이(π)
+        public void FillerStringsBetweenThreeCoresGiveTheUnitDiameterAndWeight(string sFormula, string sWeight)
         {
             MoMain.ZCable[0].Cores = "3C";
             MoMain.ZCable[0].CoreNbrs = 3;
@@ -205,6 +207,7 @@ namespace CableBuilder.Tests
             {
                 fm.cmbInterstice.SelectedIndex = 1;
                 fm.tbFillRate.Text = "70";
+                fm.cbFormula.Text = sFormula;
                 Ctl<Button>(fm, "BtnOK").PerformClick();
             }));
 
@@ -213,13 +216,16 @@ namespace CableBuilder.Tests
             unit.DesignFiller("UF1");
             Assert.Equal(25.86f, MoMain.ZCable[0].OuterDia, 3);
             Assert.Equal(25.86f, MoMain.ZCable[0].FictiDia, 3);    // 연합 가상지름 : 이후 층(시스 두께)의 기준
-            Assert.Equal(new[] { "연합/연합(개재물)//0/25.86/1/117.14" }, Rows());
+            Assert.Equal(new[] { "연합/연합(개재물)//0/25.86/1/" + sWeight }, Rows());
             Assert.Empty(lstBoxes);
         }
 
-        [Fact]
-        public void SolidFillingOverThreeCoresTakesTheCentreFillerAndTheExtrudedLayer()
+        [Theory]
+        [InlineData(1, "V : PVC 1.8 1.4 PVC 선재")]
+        [InlineData(0, "V : PVC 1.8 0 없음")]     // 중심 개재물 없이도 연합 외경 위의 층과 선심 사이 공간
+        public void SolidFillingOverThreeCoresTakesTheCentreFillerAndTheExtrudedLayer(int iCentre, string sExpected)
         {
+            MoMain.ZCable[0].sUserSpec = "XLPE 90°C 저압용";     // 절연 단계의 규격
             MoMain.ZCable[0].Cores = "3C";
             MoMain.ZCable[0].CoreNbrs = 3;
             MoMain.ZCable[0].OuterDia = 12.0f;
@@ -230,7 +236,7 @@ namespace CableBuilder.Tests
             string sShown = null;
             Assert.Equal(DialogResult.OK, Run(fm, () =>
             {
-                Ctl<ComboBox>(fm, "cmbInterString").SelectedIndex = 1;
+                Ctl<ComboBox>(fm, "cmbInterString").SelectedIndex = iCentre;
                 Click(fm, "cmbInterString_SelectedIndexChanged");
                 Ctl<NumericUpDown>(fm, "nmCenterRate").Value = 80;
                 sShown = string.Join(" ", fm.cmbSthMainGroup.Text, Ctl<TextBox>(fm, "tbSthThk").Text, Ctl<NumericUpDown>(fm, "nmUnitIntersWeight").Value,
@@ -238,9 +244,9 @@ namespace CableBuilder.Tests
                 Ctl<Button>(fm, "btnOK").PerformClick();
             }));
 
-            Assert.Equal("V : PVC 1.8 1.4 PVC 선재", sShown);
+            Assert.Equal(sExpected, sShown);
             Assert.Equal(29.46f, MoMain.ZCable[0].OuterDia, 3);
-            Assert.Equal(new[] { "연합/연합(중심개재물)/1.9mmD/0/25.86/1/3.04", "연합/PVC/PVC ST2 90°C/1.8/29.46/1/479.29" }, Rows());
+            Assert.Equal(new[] { "연합/연합(중심개재물)/1.9mmD/0/25.86/1/3.04", "연합/PVC/PVC ST2 90°C/1.8/29.46/1/479.29" }.Skip(1 - iCentre), Rows());
             Assert.Empty(lstBoxes);
         }
 

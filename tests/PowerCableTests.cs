@@ -115,12 +115,12 @@ namespace CableBuilder.Tests
         private string Text(string sName) { return Field<Control>(fm, sName).Text; }
 
         /// <summary>
-        /// 0.6/1kV 1C(또는 sCores) 95㎟ 구리 원형압축연선, XLPE 절연, PVC 시스 : 각 대화상자는 데이터가 정한 값 그대로 확인
+        /// 0.6/1kV(또는 sKV) 1C(또는 sCores) 95㎟ 구리 원형압축연선, XLPE 절연, PVC 시스 : 각 대화상자는 데이터가 정한 값 그대로 확인
         /// </summary>
-        private void DesignOneCore(bool blSheath = true, string sCores = "1C")
+        private void DesignOneCore(bool blSheath = true, string sCores = "1C", string sKV = "0.6/1kV")
         {
             Select("cmbSpec", "KS");
-            Select("cmbKV", "0.6/1kV");
+            Select("cmbKV", sKV);
             Invoke(fm, "BtnSystemOK_Click");
 
             Select("cmbCondMaterial", "CU : 구리");
@@ -184,21 +184,33 @@ namespace CableBuilder.Tests
         }
 
         /// <summary>
-        /// 테이프 층 : 고른 테이프의 첫 규격으로 설계된다. 차폐 베딩은 테이프 종류를 바꿔 (금속 테이프 → 동테이프),
-        /// 강(알)대외장은 대화상자가 여는 그대로 (알루미늄테이프)
+        /// 테이프 층 (6/10kV) : 고른 테이프의 첫 규격으로 설계된다. 차폐 베딩은 테이프 종류를 바꿔 (금속 테이프 → 동테이프),
+        /// 동테이프 차폐는 데이터가 정한 0.10t, 강(알)대외장은 대화상자가 여는 그대로 (알루미늄테이프)
         /// </summary>
         [Fact]
         public void TapeLayersTakeTheFirstSpecOfTheChosenTape()
         {
-            DesignOneCore(false);
-            quDialog.Enqueue(f => { Field<ComboBox>(f, "cmbMainGroup").SelectedIndex = 0; Invoke(f, "BtnOK_Click"); });
+            DesignOneCore(false, "1C", "6/10kV");
+            string[] sOffered = null;
+            quDialog.Enqueue(f =>
+            {
+                Field<ComboBox>(f, "cmbMainGroup").SelectedIndex = 0;
+                // "+" 로 등록한 자재가 테이프 목록에 나온다
+                quDialog.Enqueue(fi => { Invoke(fi, "btnAdd_Click"); Field<DataGridView>(fi, "dgvMain").CurrentRow.Cells["ITEM_NAME"].Value = "주석도금 동테이프"; Invoke(fi, "btnSave_Click"); Invoke(fi, "btnClose_Click"); });
+                Invoke(f, "btnAddMat_Click");
+                sOffered = Field<ComboBox>(f, "cbUserTape").Items.Cast<DataRowView>().Select(r => r["ITEM_NAME"].ToString()).ToArray();
+                Invoke(f, "BtnOK_Click");
+            });
             Field<ComboBox>(fm, "cmbShieldBed").SelectedIndex = 1;
+            quDialog.Enqueue(f => Invoke(f, "BtnOK_Click"));
+            Field<ComboBox>(fm, "cmbShield").SelectedIndex = 1;
             quDialog.Enqueue(f => Invoke(f, "BtnOK_Click"));
             Field<ComboBox>(fm, "cmbArmStyle").SelectedIndex = 1;
 
-            Assert.Equal("C C I S ACT", string.Join(" ", Column("공정코드")));
-            // 동테이프 0.08t 1/4 중첩 : 13.7 + 2 × 2 × 0.08, 알루미늄테이프 0.08t 1/3 오픈 2매 : + 2 × 2 × 0.08
-            Assert.Equal("동테이프 0.080t x 30w 14.02|알루미늄테이프 0.080t x 30w x 2sh 1/3 Open 14.34", string.Join("|", Grid.Rows.Cast<DataRow>().Skip(3).Select(dr => dr["품목명"] + " " + dr["규격"] + " " + dr["외경"])));
+            Assert.Contains("주석도금 동테이프", sOffered);
+            Assert.Equal("C C I I I S SI ACT", string.Join(" ", Column("공정코드")));
+            // 동테이프 0.08t 1/4 중첩 : 21.9 + 2 × 2 × 0.08, 차폐 동테이프 0.10t : + 2 × 2 × 0.10, 알루미늄테이프 0.08t 1/3 오픈 2매 : + 2 × 2 × 0.08
+            Assert.Equal("동테이프 0.080t x 40w 22.22|동테이프 0.100t x 40w 22.62|알루미늄테이프 0.080t x 40w x 2sh 1/3 Open 22.94", string.Join("|", Grid.Rows.Cast<DataRow>().Skip(5).Select(dr => dr["품목명"] + " " + dr["규격"] + " " + dr["외경"])));
         }
 
         /// <summary>
@@ -269,6 +281,7 @@ namespace CableBuilder.Tests
             Invoke(fm, "btnProcCancel_Click");
 
             Assert.Equal(new[] { "C", "C" }, Column("공정코드"));
+            Assert.Equal("0.6/1 kV ", Text("tbCableName"));
             Assert.StartsWith("11.5/", Text("LaZCableDia"));
             Assert.True(Field<Control>(fm, "GpInsulation").Enabled);
         }

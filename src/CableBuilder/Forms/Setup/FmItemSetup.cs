@@ -94,12 +94,26 @@ namespace CableBuilder.Forms.Setup
 
             if (dsMain.GetChanges() == null) return;
 
+            // 새 품목은 층 설계 창이 다시 읽는 자재 목록(BAS_MAT_MT)과 그 규격(BAS_MAT_THICK)에도 넣는다
+            DataSet dsMat = new DataSet();
+            dsMat.Tables.Add();
+            dsMat.Tables.Add().Columns.AddRange(Array.ConvertAll(new[] { "ID", "SEQ", "THICK", "DENSITY", "WIDTH", "UNIT_PRICE" }, s => new DataColumn(s)));
+            dsMat.Tables.Add().Columns.AddRange(Array.ConvertAll(new[] { "ID", "MAT_KIND_CODE", "MAT_KIND", "ITEM_NAME", "ITEM_NAME_EN" }, s => new DataColumn(s)));
+            foreach (DataRow dr in dsMain.Tables[0].Select("", "", DataViewRowState.Added))
+            {
+                string sID = (-1 - dsMat.Tables[2].Rows.Count).ToString();
+                dsMat.Tables[2].Rows.Add(sID, UserMethod.Mat_code_Load(dr["REPRE_ITEM_NAME"].ToString()), dr["REPRE_ITEM_NAME"], dr["ITEM_NAME"], dr["ITEM_NAME"]);
+                dsMat.Tables[1].Rows.Add(sID, 0, dr["ITEM_THICK"], dr["ITEM_WEIGHT"], dr["ITEM_WIDTH"], dr["UNIT_PRICE"]);
+            }
+
             Hashtable ht = ifdbcon.setSave_BAS_ITEM(dsMain, 0);
             if (ht.ContainsKey("ERROR"))
             {
                 MessageBox.Show(ht["ERROR"].ToString());
                 return;
             }
+            ifdbcon.setSave_BAS_MAT_MT(dsMat, 2);
+            ifdbcon.setSave_BAS_MAT_THICK(dsMat, 1);
             MessageBox.Show("저장되었습니다.");
             getSearch();
         }
