@@ -487,7 +487,7 @@ namespace CableBuilder {
             // btnAddMatInterString
             // 
             this.btnAddMatInterString.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(254)))), ((int)(((byte)(201)))));
-            this.btnAddMatInterString.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMatInterString.BackgroundImage")));
+            this.btnAddMatInterString.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMatInterString.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMatInterString.FlatAppearance.BorderSize = 0;
             this.btnAddMatInterString.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(254)))), ((int)(((byte)(201)))));

@@ -210,7 +210,7 @@ namespace CableBuilder
             // btnAddMatFiller
             // 
             this.btnAddMatFiller.BackColor = System.Drawing.Color.White;
-            this.btnAddMatFiller.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMatFiller.BackgroundImage")));
+            this.btnAddMatFiller.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMatFiller.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMatFiller.FlatAppearance.BorderSize = 0;
             this.btnAddMatFiller.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;

@@ -1964,7 +1964,7 @@ namespace CableBuilder
             // btnCableCodeMake
             // 
             this.btnCableCodeMake.BackColor = System.Drawing.Color.Transparent;
-            this.btnCableCodeMake.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnCableCodeMake.BackgroundImage")));
+            this.btnCableCodeMake.BackgroundImage = global::CableBuilder.Properties.Resources.button_down_4;
             this.btnCableCodeMake.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnCableCodeMake.Dock = System.Windows.Forms.DockStyle.Fill;
             this.btnCableCodeMake.FlatAppearance.BorderSize = 0;
@@ -1974,7 +1974,7 @@ namespace CableBuilder
             this.btnCableCodeMake.Location = new System.Drawing.Point(585, 24);
             this.btnCableCodeMake.Margin = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnCableCodeMake.Name = "btnCableCodeMake";
-            this.btnCableCodeMake.Padding = new System.Windows.Forms.Padding(0, 3, 0, 0);
+            this.btnCableCodeMake.Padding = new System.Windows.Forms.Padding(0);
             this.btnCableCodeMake.Size = new System.Drawing.Size(74, 24);
             this.btnCableCodeMake.TabIndex = 10;
             this.btnCableCodeMake.Tag = "생성";

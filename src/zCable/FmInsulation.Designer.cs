@@ -360,7 +360,7 @@ namespace CableBuilder
             // ccAddButton2
             // 
             this.ccAddButton2.BackColor = System.Drawing.Color.Transparent;
-            this.ccAddButton2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ccAddButton2.BackgroundImage")));
+            this.ccAddButton2.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.ccAddButton2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ccAddButton2.FlatAppearance.BorderSize = 0;
             this.ccAddButton2.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
@@ -376,7 +376,7 @@ namespace CableBuilder
             // ccAddButton1
             // 
             this.ccAddButton1.BackColor = System.Drawing.Color.Transparent;
-            this.ccAddButton1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("ccAddButton1.BackgroundImage")));
+            this.ccAddButton1.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.ccAddButton1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ccAddButton1.FlatAppearance.BorderSize = 0;
             this.ccAddButton1.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
@@ -392,7 +392,7 @@ namespace CableBuilder
             // btnAddMat
             // 
             this.btnAddMat.BackColor = System.Drawing.Color.Transparent;
-            this.btnAddMat.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMat.BackgroundImage")));
+            this.btnAddMat.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMat.FlatAppearance.BorderSize = 0;
             this.btnAddMat.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;

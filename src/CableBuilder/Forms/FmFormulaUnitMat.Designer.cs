@@ -248,7 +248,7 @@ namespace CableBuilder
             // btnAddMatInterString
             // 
             this.btnAddMatInterString.BackColor = System.Drawing.Color.FromArgb(249, 254, 201);
-            this.btnAddMatInterString.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMatInterString.BackgroundImage")));
+            this.btnAddMatInterString.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMatInterString.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMatInterString.FlatAppearance.BorderSize = 0;
             this.btnAddMatInterString.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(249, 254, 201);
@@ -320,7 +320,7 @@ namespace CableBuilder
             // btnAddMat
             // 
             this.btnAddMat.BackColor = System.Drawing.Color.Transparent;
-            this.btnAddMat.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMat.BackgroundImage")));
+            this.btnAddMat.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMat.FlatAppearance.BorderSize = 0;
             this.btnAddMat.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
@@ -480,7 +480,7 @@ namespace CableBuilder
             // btnAddTapeT
             // 
             this.btnAddTapeT.BackColor = System.Drawing.Color.FromArgb(244, 255, 242);
-            this.btnAddTapeT.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddTapeT.BackgroundImage")));
+            this.btnAddTapeT.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddTapeT.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddTapeT.FlatAppearance.BorderSize = 0;
             this.btnAddTapeT.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(244, 255, 242);

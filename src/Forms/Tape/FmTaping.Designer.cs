@@ -353,7 +353,7 @@ namespace CableBuilder
             // btnAddMat
             // 
             this.btnAddMat.BackColor = System.Drawing.Color.Transparent;
-            this.btnAddMat.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMat.BackgroundImage")));
+            this.btnAddMat.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMat.FlatAppearance.BorderSize = 0;
             this.btnAddMat.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
@@ -662,7 +662,7 @@ namespace CableBuilder
             // btnAddTapeF
             // 
             this.btnAddTapeF.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.btnAddTapeF.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddTapeF.BackgroundImage")));
+            this.btnAddTapeF.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddTapeF.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddTapeF.FlatAppearance.BorderSize = 0;
             this.btnAddTapeF.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
@@ -678,7 +678,7 @@ namespace CableBuilder
             // btnAddTapeT
             // 
             this.btnAddTapeT.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.btnAddTapeT.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddTapeT.BackgroundImage")));
+            this.btnAddTapeT.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddTapeT.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddTapeT.FlatAppearance.BorderSize = 0;
             this.btnAddTapeT.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));

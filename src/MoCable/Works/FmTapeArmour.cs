@@ -610,7 +610,7 @@ namespace CableBuilder
             clGroupBox_ccw1.Text = "테이프 폭, 두꼐 자동계산 (엑셀 함수 사용) ";
             // btnAddTapeF
             btnAddTapeF.BackColor = Color.FromArgb(236, 255, 255);
-            btnAddTapeF.BackgroundImage = (Image)resources.GetObject("btnAddTapeF.BackgroundImage");
+            btnAddTapeF.BackgroundImage = Resources.Create;
             btnAddTapeF.BackgroundImageLayout = ImageLayout.Stretch;
             btnAddTapeF.FlatAppearance.BorderSize = 0;
             btnAddTapeF.FlatAppearance.MouseDownBackColor = Color.FromArgb(236, 255, 255);
@@ -624,7 +624,7 @@ namespace CableBuilder
             btnAddTapeF.Click += btnAddTapeF_Click;
             // btnAddTapeT
             btnAddTapeT.BackColor = Color.FromArgb(236, 255, 255);
-            btnAddTapeT.BackgroundImage = (Image)resources.GetObject("btnAddTapeT.BackgroundImage");
+            btnAddTapeT.BackgroundImage = Resources.Create;
             btnAddTapeT.BackgroundImageLayout = ImageLayout.Stretch;
             btnAddTapeT.FlatAppearance.BorderSize = 0;
             btnAddTapeT.FlatAppearance.MouseDownBackColor = Color.FromArgb(236, 255, 255);
@@ -719,7 +719,7 @@ namespace CableBuilder
             tbWidth.KeyPress += tbWidth_KeyPress;
             // btnAddMat
             btnAddMat.BackColor = Color.Transparent;
-            btnAddMat.BackgroundImage = (Image)resources.GetObject("btnAddMat.BackgroundImage");
+            btnAddMat.BackgroundImage = Resources.Create;
             btnAddMat.BackgroundImageLayout = ImageLayout.Stretch;
             btnAddMat.FlatAppearance.BorderSize = 0;
             btnAddMat.FlatAppearance.MouseDownBackColor = Color.Transparent;

@@ -735,7 +735,7 @@ namespace CableBuilder
 			// btnAddMat
 			// 
 			this.btnAddMat.BackColor = System.Drawing.Color.Transparent;
-			this.btnAddMat.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMat.BackgroundImage")));
+			this.btnAddMat.BackgroundImage = CableBuilder.Properties.Resources.Create;
 			this.btnAddMat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 			this.btnAddMat.FlatAppearance.BorderSize = 0;
 			this.btnAddMat.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;

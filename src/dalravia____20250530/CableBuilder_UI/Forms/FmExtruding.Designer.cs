@@ -194,7 +194,7 @@ namespace CableBuilder
             // btnAddMatInterString
             // 
             this.btnAddMatInterString.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(254)))), ((int)(((byte)(201)))));
-            this.btnAddMatInterString.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMatInterString.BackgroundImage")));
+            this.btnAddMatInterString.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMatInterString.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMatInterString.FlatAppearance.BorderSize = 0;
             this.btnAddMatInterString.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(254)))), ((int)(((byte)(201)))));
@@ -296,7 +296,7 @@ namespace CableBuilder
             // btnAddMat
             // 
             this.btnAddMat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(237)))), ((int)(((byte)(241)))));
-            this.btnAddMat.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddMat.BackgroundImage")));
+            this.btnAddMat.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddMat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddMat.FlatAppearance.BorderSize = 0;
             this.btnAddMat.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
@@ -478,7 +478,7 @@ namespace CableBuilder
             // btnAddTapeT
             // 
             this.btnAddTapeT.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(255)))), ((int)(((byte)(242)))));
-            this.btnAddTapeT.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAddTapeT.BackgroundImage")));
+            this.btnAddTapeT.BackgroundImage = global::CableBuilder.Properties.Resources.Create;
             this.btnAddTapeT.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnAddTapeT.FlatAppearance.BorderSize = 0;
             this.btnAddTapeT.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(255)))), ((int)(((byte)(242)))));
