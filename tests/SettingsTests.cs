@@ -26,6 +26,8 @@ namespace CableBuilder.Tests
             private readonly Timer timer = new Timer { Interval = 30 };
             private readonly DateTime dtEnd = DateTime.Now.AddSeconds(60);
             private Form last;
+            /// <summary>프로그램이 ShowDialog 로 열고 닫기만 한 창 : 끝나면 Dispose (Mono 의 종료자가 Dispose 하면 GDI+ 오류로 실행기가 끝난다)</summary>
+            private readonly HashSet<Form> hsSeen = new HashSet<Form>();
 
             public Modals Then(string sForm, Action<Form> act)
             {
@@ -39,6 +41,8 @@ namespace CableBuilder.Tests
                 timer.Tick += Tick;
                 timer.Start();
                 fm.ShowDialog();
+                foreach (Form f in hsSeen) f.Dispose();
+                fm.Dispose();
                 timer.Stop();
                 Assert.Empty(steps);
             }
@@ -50,6 +54,7 @@ namespace CableBuilder.Tests
                 if (DateTime.Now > dtEnd) { top.Close(); return; }
                 if (top == last) return;
                 last = top;
+                hsSeen.Add(top);
 
                 FieldInfo fi = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (fi != null)
