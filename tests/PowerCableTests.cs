@@ -49,7 +49,8 @@ namespace CableBuilder.Tests
         public void Dispose()
         {
             Application.Idle -= Idle;
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            // ShowDialog 로 열렸던 창도 (Mono 의 종료자가 Dispose 하면 GDI+ 오류로 실행기가 끝난다)
+            foreach (Form f in Application.OpenForms.Cast<Form>().Concat(hsDone).ToArray())
             {
                 f.Dispose();
             }
