@@ -12,9 +12,9 @@ namespace CableBuilder.Properties
         internal static Bitmap button_down_4 { get { return Blank(ButtonColor); } }
         internal static Bitmap button_down_4_2 { get { return Blank(ButtonColor); } }
         internal static Bitmap button_down_4_3 { get { return Blank(ButtonColor); } }
-        internal static Bitmap 메뉴배경 { get { return Blank(); } }
+        internal static Bitmap 메뉴배경 { get { return Blank(Color.Transparent); } }
         internal static Bitmap Create { get { return Blank(ButtonColor); } }
-        internal static Bitmap NewCablebuilder { get { return Blank(); } }
+        internal static Bitmap NewCablebuilder { get { return Blank(Color.Transparent); } }
 
         internal static string CableBuilderDatabase
         {
@@ -29,12 +29,11 @@ namespace CableBuilder.Properties
         /// <summary>버튼 그림의 색 (도구 모음 버튼의 색)</summary>
         private static readonly Color ButtonColor = Color.FromArgb(138, 142, 170);
 
-        private static Bitmap Blank(Color? color = null)
+        private static Bitmap Blank(Color color)
         {
-            if (color == null) return new Bitmap(1, 1);
             // 늘려 그려도 가장자리까지 한 색이 되도록 (1×1 은 Mono 에서 가장자리가 투명하게 번진다)
             Bitmap bmp = new Bitmap(64, 64);
-            using (Graphics g = Graphics.FromImage(bmp)) g.Clear(color.Value);
+            using (Graphics g = Graphics.FromImage(bmp)) g.Clear(color);
             return bmp;
         }
     }
