@@ -168,16 +168,25 @@ namespace CableBuilder.Tests
                     Assert.Equal("시험규격", row.Cells["ITEM_SPEC"].Value.ToString());
                     Assert.Equal("기준명,기준값,자재규격,계산식이름,계산식값,사용여부",
                         string.Join(",", dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Take(6).Select(c => c.HeaderText)));
-                    dgv.CurrentCell = row.Cells["PARAM_NAME"];
+                    // 있는 행의 자재규격을 격자에서 고치면 저장이 켜지고, 저장이 그 값을 쓴다
+                    dgv.CurrentCell = row.Cells["ITEM_SPEC"];
+                    dgv.BeginEdit(true);
+                    dgv.EditingControl.Text = "수정규격";
+                    dgv.EndEdit();
+                    Assert.True(Find<Button>(f, "btnSave").Enabled);
+                    Click(f, "btnSave");
+                    Assert.Equal("수정규격", Scalar("SELECT ITEM_SPEC FROM BAS_FORMULA_PARAM WHERE PARAM_NAME = '시험계수'"));
+                    dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PARAM_NAME"].Value.ToString() == "시험계수").Cells["PARAM_NAME"];
                     Click(f, "btnDel");
                     f.Close();
                 })
                 .Then("FmPreferences", f => f.Close());
             m.Answers.Enqueue(DialogResult.OK);
+            m.Answers.Enqueue(DialogResult.OK);
             m.Answers.Enqueue(DialogResult.Yes);
             m.Run(new FmPreferences(0));
 
-            Assert.Equal(new[] { "저장되었습니다.", "저장되지 않은 데이터가 있습니다. \r\n저장후 종료할까요?", "저장되었습니다." }, m.Messages);
+            Assert.Equal(new[] { "저장되었습니다.", "저장되었습니다.", "저장되지 않은 데이터가 있습니다. \r\n저장후 종료할까요?", "저장되었습니다." }, m.Messages);
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM BAS_FORMULA_PARAM WHERE PARAM_NAME = '시험계수'"));
         }
 

@@ -635,7 +635,7 @@ namespace CableBuilder
             nCursorCoordinateX = unchecked((uint)nPoint.X);
             nCursorCoordinateY = unchecked((uint)nPoint.Y);
 
-            if (nPositionX <= nCursorCoordinateX && nWidth >= nCursorCoordinateX)
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && nPositionX <= nCursorCoordinateX && nWidth >= nCursorCoordinateX)
             {
                 if (nPositionY <= nCursorCoordinateY && nHeight >= nCursorCoordinateY)
                 {

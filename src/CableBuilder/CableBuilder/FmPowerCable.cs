@@ -542,7 +542,8 @@ namespace CableBuilder
                 if (!string.IsNullOrEmpty(fileName))
                 {
                     uint procid = 0;
-                    GetWindowThreadProcessId(new System.IntPtr(ExcelApp.Hwnd), out procid);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        GetWindowThreadProcessId(new System.IntPtr(ExcelApp.Hwnd), out procid);
 
                     ExcelApp.Quit();
 

@@ -12,8 +12,7 @@ namespace CableBuilder.Forms.Setup
     {
         #region MouseMove
 
-        [DllImport("user32.dll")]
-        public static extern void GetCursorPos(out POINT point);
+        public static void GetCursorPos(out POINT point) { point = new POINT { X = Cursor.Position.X, Y = Cursor.Position.Y }; }
 
         [StructLayout(LayoutKind.Sequential)] public struct POINT { public int X; public int Y; }
 
@@ -480,7 +479,8 @@ namespace CableBuilder.Forms.Setup
         {
             if (dsMain.Tables[0].Rows[e.RowIndex].RowState != DataRowState.Added)
             {
-                if (dsMain.Tables[0].Rows[e.RowIndex][e.ColumnIndex, DataRowVersion.Original].ToString() != dsMain.Tables[0].Rows[e.RowIndex][e.ColumnIndex].ToString())
+                string sCol = dgvMain.Columns[e.ColumnIndex].DataPropertyName;
+                if (dsMain.Tables[0].Rows[e.RowIndex][sCol, DataRowVersion.Original].ToString() != dsMain.Tables[0].Rows[e.RowIndex][sCol].ToString())
                 {
                     emedit = EmEdit.True;
                     ButtenEnableSet();
@@ -488,7 +488,7 @@ namespace CableBuilder.Forms.Setup
             }
             else
             {
-                if (!string.IsNullOrEmpty(dsMain.Tables[0].Rows[e.RowIndex][e.ColumnIndex].ToString()))
+                if (!string.IsNullOrEmpty(dsMain.Tables[0].Rows[e.RowIndex][dgvMain.Columns[e.ColumnIndex].DataPropertyName].ToString()))
                 {
                     emedit = EmEdit.True;
                     ButtenEnableSet();
@@ -719,6 +719,8 @@ namespace CableBuilder.Forms.Setup
         private void SetSave()
         {
             Hashtable ht_rs = new Hashtable();
+            dgvMain.EndEdit();
+            bsMain.EndEdit();
 
             switch (emtable)
             {
