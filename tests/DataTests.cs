@@ -169,8 +169,10 @@ namespace CableBuilder.Tests
             }
         }
 
-        [Fact]
-        public void OverheadAcsrGivesLayerPitchesAndWeight()
+        [Theory]
+        [InlineData("N : ACSR")]
+        [InlineData("NW : ACSR-AW")]    // 다른 강심 선종도 그리스 목록을 받는다
+        public void OverheadAcsrGivesLayerPitchesAndWeight(string sCondItem)
         {
             List<string> lstPitch = new List<string>();
             EventHandler idle = (o, e) =>
@@ -186,7 +188,7 @@ namespace CableBuilder.Tests
                 Form fm = Open("btnOverheadConductor_Click");
                 Pick(fm, "cmbSpec", "KEPCO");
                 Pick(fm, "cmbCondStyle", "N");
-                Pick(fm, "cmbCondItem", "N : ACSR");
+                Pick(fm, "cmbCondItem", sCondItem);
                 Pick(fm, "cmbMatCond", "H");
                 Click(fm, "BtnCondOK_Click");       // 가운데 규격 240 (30/3.2+7/3.2)이 먼저 골라진다
                 Pick(fm, "cmbSize", "410 ");         // 26/4.5+7/3.5

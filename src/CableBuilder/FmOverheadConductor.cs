@@ -432,7 +432,7 @@ namespace CableBuilder
             string sGrease = ItemDB.ItemData("Greasing");
             switch (CondCode)
             {
-                case "ACSR":
+                case "ACSR": case "ACSR-AW": case "ACIR-AW": case "ACSR/SB": case "ACSR/SB-AW":
                     sx = new string[] { "None", "Light", "Medium", "Full" };
                     int iSel = Array.IndexOf(sx, sGrease);
                     if (iSel <= 0)
