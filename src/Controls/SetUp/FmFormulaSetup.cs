@@ -477,9 +477,9 @@ namespace CableBuilder.Forms.Setup
 
         private void dgvMain_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            string sCol = dgvMain.Columns[e.ColumnIndex].DataPropertyName;
             if (dsMain.Tables[0].Rows[e.RowIndex].RowState != DataRowState.Added)
             {
-                string sCol = dgvMain.Columns[e.ColumnIndex].DataPropertyName;
                 if (dsMain.Tables[0].Rows[e.RowIndex][sCol, DataRowVersion.Original].ToString() != dsMain.Tables[0].Rows[e.RowIndex][sCol].ToString())
                 {
                     emedit = EmEdit.True;
@@ -488,7 +488,7 @@ namespace CableBuilder.Forms.Setup
             }
             else
             {
-                if (!string.IsNullOrEmpty(dsMain.Tables[0].Rows[e.RowIndex][dgvMain.Columns[e.ColumnIndex].DataPropertyName].ToString()))
+                if (!string.IsNullOrEmpty(dsMain.Tables[0].Rows[e.RowIndex][sCol].ToString()))
                 {
                     emedit = EmEdit.True;
                     ButtenEnableSet();
