@@ -317,6 +317,36 @@ namespace CableBuilder
                     }
                 }
                 
+                if (dstaset.Tables[6].GetChanges(DataRowState.Modified) != null)
+                {
+                    for (int i = 0; i < dstaset.Tables[6].Rows.Count; i++)
+                    {
+                        if (dstaset.Tables[6].Rows[i].RowState == DataRowState.Modified)
+                        {
+                            StringBuilder qry = new StringBuilder();
+                            qry.AppendLine("UPDATE PRD_DESIGN_DETAIL_MEMO ");
+                            qry.AppendLine("      SET TITLE = @TITLE ");
+                            qry.AppendLine("      ,MEMOS = @MEMOS ");
+                            qry.AppendLine("WHERE CABLE_NUM = @CABLE_NUM ");
+                            qry.AppendLine("  AND REV = @REV ");
+                            qry.AppendLine("  AND SEQ = @SEQ ");
+
+                            //저장할 쿼리문 출력
+                            MoMain.SqlQryWrite.Qry = qry.ToString();
+
+                            oleAdap.UpdateCommand = new OleDbCommand(qry.ToString(), oleCon);
+                            oleAdap.UpdateCommand.Parameters.AddWithValue("@TITLE", dstaset.Tables[6].Rows[i]["TITLE"]);
+                            oleAdap.UpdateCommand.Parameters.AddWithValue("@MEMOS", dstaset.Tables[6].Rows[i]["MEMOS"]);
+                            oleAdap.UpdateCommand.Parameters.AddWithValue("@CABLE_NUM", dstaset.Tables[6].Rows[i]["CABLE_NUM", DataRowVersion.Original]);
+                            oleAdap.UpdateCommand.Parameters.AddWithValue("@REV", dstaset.Tables[6].Rows[i]["REV", DataRowVersion.Original]);
+                            oleAdap.UpdateCommand.Parameters.AddWithValue("@SEQ", dstaset.Tables[6].Rows[i]["SEQ", DataRowVersion.Original]);
+                            oleAdap.UpdateCommand.Transaction = transaction;
+
+                            result += oleAdap.UpdateCommand.ExecuteNonQuery();
+                        }
+                    }
+                }
+
                 if (dstaset.Tables[6].GetChanges(DataRowState.Added) != null)
                 {
                     if (dstaset.Tables[6].Rows.Count > 0)
