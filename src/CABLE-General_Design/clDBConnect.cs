@@ -782,7 +782,7 @@ namespace  CableBuilder
                         int p_Result = 0;
                         p_Result = sqlComm.ExecuteNonQuery();
                         if (p_Result > 0) { iResult += p_Result; } 
-                        else { p_ErrString = sqlComm.Parameters["@P_ERROR_MESSAGE"].Value.ToString(); }
+                        else { p_ErrString = sqlComm.Parameters["@p_err_msg"].Value.ToString(); }
 
                         if (!string.IsNullOrEmpty(p_ErrString))
                         {
