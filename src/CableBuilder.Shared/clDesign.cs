@@ -306,6 +306,7 @@ namespace CableBuilder
                 UnitRate = MoMain.ZCable[iConCnt].TwistFactor;
             }
 
+            if (DesignPitch == 0) DesignPitch = 15;
             switch (Style)
             {
                 case enStyle.Solid:
@@ -396,7 +397,7 @@ namespace CableBuilder
 
         void Design_RoundStrand()
         {
-            if (Formation == "")
+            if (string.IsNullOrEmpty(Formation))
             {
                 Formation = ItemDB.ItemData("Form");
             }
@@ -409,7 +410,7 @@ namespace CableBuilder
 
             if (Formation == "")
             {
-                float Area = MoMain.ew.AreaFromResistance(Resistance.Min / 1.015f);
+                float Area = MoMain.ew.AreaFromResistance(Resistance.Max / 1.015f);
                 WireNumbers = int.Parse(MoMain.ew.Sel(Sqmm, "35=7 95=19 185=37 500=61 else=91"));
                 float OneArea = Area / WireNumbers;
                 WireDiameter = (float)Math.Round(MoMain.ew.Diameter(OneArea), 2);
@@ -505,6 +506,7 @@ namespace CableBuilder
             WBThick = "";
             sDirection = "";
             sPitch = "";
+            iCondCount = MoMain.ZCable[iConCnt].CoreNbrs;
 
             for (int i = 0; i <= LayerCount - 1; i++)
             {
@@ -580,13 +582,13 @@ namespace CableBuilder
 
         void Design_RoundCompact()
         {
-            float Area = MoMain.ew.AreaFromResistance(Resistance.Min / 1.015f);
-            if (string.IsNullOrEmpty(Diameter.Nom.ToString()))
+            float Area = MoMain.ew.AreaFromResistance(Resistance.Max / 1.015f);
+            if (Diameter.Nom <= 0)
             {
                 Diameter.Nom = (float)Math.Round(MoMain.ew.Diameter(Area / 0.88f), 1);
             }
             float OD = Diameter.Nom;
-            if (Formation == "")
+            if (string.IsNullOrEmpty(Formation))
             {
                 WireNumbers = int.Parse(MoMain.ew.Sel(Sqmm, "50=7 120=19 240=37 500=61 else=91"));
                 float oneArea = Area / WireNumbers;
