@@ -189,7 +189,7 @@ namespace CableBuilder
             ResetCableData();
 
             NomSize = NSize; SizeUnit = Unit;
-            Diameter.Nom = mmSize; Diameter.Unit = Unit;
+            Diameter.Nom = mmSize; Diameter.Unit = "mm";
 
             switch (Unit)
             {
