@@ -62,6 +62,7 @@ namespace CableBuilder
 
         public csOverheadConductor(int iConcnts)
         {
+            iConCnt = iConcnts;
             SystemKV = MoMain.ZCable[iConCnt].SystemKV;
             BaseSpec = MoMain.ZCable[iConCnt].BaseSpec;
 
@@ -210,6 +211,7 @@ namespace CableBuilder
             { DNom = ItemDB.ItemValue("DNom"); }
 
             Diameter.Nom = DNom;
+            if (DesignPitch == 0) DesignPitch = 15;
 
             switch (Style)
             {
@@ -228,7 +230,6 @@ namespace CableBuilder
             MechTestItems.AddReport(ItemDB.ItemData("MechTest"));
             ElecTestItems.AddReport(ItemDB.ItemData("ElecTest"));
             FictiDia = ItemDB.ItemValue("FictiDiameter");
-            if (DesignPitch == 0) DesignPitch = 15;
             MoMain.ZCable[iConCnt].FictiDia = FictiDia;
             MoMain.ZCable[iConCnt].OuterDia = Diameter.Nom;
 
@@ -275,7 +276,7 @@ namespace CableBuilder
 
             if (Formation =="")
             {
-                    var area1 = MoMain.ew.AreaFromResistance(Resistance.Min / 1.015f);
+                    var area1 = MoMain.ew.AreaFromResistance(Resistance.Max / 1.015f);
                     WireNumbers = int.Parse(MoMain.ew.Sel(Sqmm, "35=7 95=19 185=37 500=61 else=91"));
                     var area2 = area1 / WireNumbers;
                     WireDiameter = (float)Math.Round(MoMain.ew.Diameter(area2), 2);
@@ -385,7 +386,7 @@ namespace CableBuilder
 
         void Design_RoundCompact()
         {
-            var area1 = MoMain.ew.AreaFromResistance(Resistance.Min / 1.015f);
+            var area1 = MoMain.ew.AreaFromResistance(Resistance.Max / 1.015f);
 
             if (ItemDB.ItemExists("DNom"))
                 Diameter.Nom = ItemDB.ItemValue("DNom");
