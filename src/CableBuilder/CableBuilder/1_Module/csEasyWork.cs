@@ -235,7 +235,7 @@ namespace CableBuilder
                 else
                     Result += Environment.NewLine + Item;
             }
-            Arr = Result.Trim().Split(new String[] { "\n" }, StringSplitOptions.None);
+            Arr = Result.Trim().Split(new String[] { Environment.NewLine }, StringSplitOptions.None);
             return Arr;
         }
 
@@ -459,6 +459,7 @@ namespace CableBuilder
                 Size = RemoveTail(Size, 1);
                 SizeUnit = "MCM";
             }
+            Rq = MoMain.Val(Size);
 
             SizeUnit = SizeUnit.ToUpper();
             switch (SizeUnit)
@@ -805,7 +806,7 @@ namespace CableBuilder
 
                 X = X + "/" + Wires.ToString();
                 WireMaxNums -= Wires;
-                if (WireMaxNums == 0)
+                if (WireMaxNums <= 0)
                 {
                     break;
                 }
@@ -1349,7 +1350,7 @@ namespace CableBuilder
         public coUnit StrandFormation(int WireNums)
         {
             string WNC;
-            if (WireNums < 6)
+            if (WireNums <= 6)
             {
                 WNC = "1=1=1 2=2=2 3=3=2.155 4=4=2.414 5=5=2.7 6=6=2";
             }
