@@ -119,10 +119,10 @@ namespace Microsoft.Office.Interop.Excel
 
         public Pictures Pictures(object Index) { return new Pictures(); }
 
-        /// <summary>그림(Bitmap)을 지정한 셀 위치에 붙여 넣는다</summary>
+        /// <summary>클립보드의 그림을 지정한 셀 위치에 붙여 넣는다</summary>
         public void Paste(object Destination, object Link)
         {
-            Image img = Link as Image;
+            Image img = CableBuilder.Clipboard.GetImage();
             if (img == null) return;
             MemoryStream ms = new MemoryStream();
             img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);

@@ -319,7 +319,7 @@ namespace CableBuilder.Tests
                 Assert.Equal("0.6/1 kV CV", ws.Cell("D5").GetString());
                 Assert.Equal(new[] { "신선", "연선", "절연", "피복" }, Enumerable.Range(11, 4).Select(r => ws.Cell(r, 1).GetString()).ToArray());
                 Assert.Equal(new[] { "2.52", "11.5", "13.7", "16.7" }, Enumerable.Range(11, 4).Select(r => ws.Cell(r, 13).GetString()).ToArray());
-                Assert.Equal("0.89", ws.Cell("E35").GetString());
+                Assert.Equal("0.89", ws.Cell("F35").GetString());
                 Assert.Equal("0.193", ws.Cell("R31").GetString());
                 Assert.Equal("색별|흑색", ws.Cell("A38").GetString() + "|" + ws.Cell("D38").GetString());
                 Assert.Equal(1, ws.Pictures.Count);

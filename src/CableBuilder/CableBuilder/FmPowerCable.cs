@@ -662,10 +662,10 @@ namespace CableBuilder
                         int xIndex = Rindex + i * 2;
 
                         //합산,길이,체적상수,단위수,소요량
-                        worksheets.Range[((char)(xIndex + index)).ToString() + (index + j).ToString(), 
-                            ((char)(xIndex + 1 + index)).ToString() + (index + j).ToString()].NumberFormat = "#,##0.00";
-                        worksheets.Range[((char)(xIndex + index)).ToString() + (index + j).ToString(), 
-                            ((char)(xIndex + 1 + index)).ToString() + (index + j).ToString()].Value2 = 
+                        worksheets.Range[((char)xIndex).ToString() + (index + j).ToString(), 
+                            ((char)(xIndex + 1)).ToString() + (index + j).ToString()].NumberFormat = "#,##0.00";
+                        worksheets.Range[((char)xIndex).ToString() + (index + j).ToString(), 
+                            ((char)(xIndex + 1)).ToString() + (index + j).ToString()].Value2 = 
                             fmDetail.dsMain.Tables[i].Rows[0][j + 3].ToString();
                     }
                 }
@@ -730,7 +730,7 @@ namespace CableBuilder
                 worksheets.Paste(
                     worksheets.Range[(Range)worksheets.Cells[39, 16], (Range)worksheets.Cells[39, 16]],
 
-                    bitmap
+                    Type.Missing
                     );
                 #endregion
 
@@ -784,7 +784,7 @@ namespace CableBuilder
 
                 foreach (Process p in prs)
                 {
-                    if (!execptionXLSID.Contains(p.Id))
+                    if (!string.IsNullOrEmpty(fileName) && !execptionXLSID.Contains(p.Id))
                         p.Kill();
                 }
             }
