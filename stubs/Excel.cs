@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlVAlign { xlVAlignCenter = (int)XLAlignmentVerticalValues.Center }
     public enum XlHAlign { xlHAlignCenter = (int)XLAlignmentHorizontalValues.Center }
     public enum XlLineStyle { xlContinuous = (int)XLBorderStyleValues.Thin }
-    public enum XlFileFormat { xlWorkbookNormal = -4143 }
+    public enum XlFileFormat { xlWorkbookNormal = -4143, xlOpenXMLWorkbook = 51 }
     public enum XlSaveAsAccessMode { xlExclusive = 3 }
 
     public class Application : IDisposable

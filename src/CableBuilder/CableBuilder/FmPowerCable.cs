@@ -758,7 +758,7 @@ namespace CableBuilder
                 //파일 저장
                 if (!string.IsNullOrEmpty(fileName))
                 {
-                    workbooks.SaveAs(fileName, XlFileFormat.xlWorkbookNormal,
+                    workbooks.SaveAs(fileName, fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? XlFileFormat.xlOpenXMLWorkbook : XlFileFormat.xlWorkbookNormal,
                         Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                         XlSaveAsAccessMode.xlExclusive,
                         Type.Missing, Type.Missing, Type.Missing,

@@ -44,7 +44,7 @@ namespace CableBuilder.Forms
             dataset.Tables[0].Columns.Add("일련번호");
             dataset.Tables[0].Columns.Add("입력정보");
             dataset.Tables[0].Columns.Add("입력값");
-            dataset.Tables[0].Columns.Add("공정순서");
+            dataset.Tables[0].Columns.Add("공정순서", typeof(int));
             dataset.Tables[0].Columns.Add("공정위치");
             dataset.Tables[0].Columns.Add("구분");
 
@@ -73,14 +73,14 @@ namespace CableBuilder.Forms
             {
                 if (hastable[idc.ToString()] == null)
                 {
-                    this.dataset.Tables[0].Rows.Add(idc.ToString(), "", i, 2);
+                    this.dataset.Tables[0].Rows.Add("", "", null, idc.ToString(), "", i, null, 2);
                 }
                 else
                 {
                     if (idc.ToString() == "시스템 정보" || idc.ToString() == "도체" || idc.ToString() == "보조도체" || idc.ToString() == "절연체" || idc.ToString() == "차폐" || idc.ToString() == "차폐바인딩" || idc.ToString() == "연합" || idc.ToString() == "외장" || idc.ToString() == "외장바인딩" || idc.ToString() == "피복" || idc.ToString() == "끝")
-                        this.dataset.Tables[0].Rows.Add(idc.ToString(), hastable[idc.ToString()].ToString(), i, 1);
+                        this.dataset.Tables[0].Rows.Add("", "", null, idc.ToString(), hastable[idc.ToString()].ToString(), i, null, 1);
                     else
-                        this.dataset.Tables[0].Rows.Add(idc.ToString(), hastable[idc.ToString()].ToString(), i, 2);
+                        this.dataset.Tables[0].Rows.Add("", "", null, idc.ToString(), hastable[idc.ToString()].ToString(), i, null, 2);
                 }
             }
         }
@@ -258,7 +258,7 @@ namespace CableBuilder.Forms
 
                 //## Export to excel
                 workbook.SaveAs(fileName
-                    , Excel.XlFileFormat.xlWorkbookNormal
+                    , fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? Excel.XlFileFormat.xlOpenXMLWorkbook : Excel.XlFileFormat.xlWorkbookNormal
                     , Type.Missing
                     , Type.Missing
                     , Type.Missing
