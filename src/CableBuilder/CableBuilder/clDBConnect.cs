@@ -424,7 +424,6 @@ namespace CableBuilder
                                 prms = new List<object>();
                                 sb.AppendLine("SELECT IIF(ISNULL(MAX(CODE_SEQ))  < 0,   0, MAX(CODE_SEQ))  + 1  FROM BAS_FORMULA ");
                                 sb.AppendLine(string.Format("WHERE CODE = {0} ", addParam(prms, dsAllTable.Tables[0].Rows[i]["CODE"].ToString())));
-                                sb.AppendLine(string.Format("     AND F_TYPE = {0} ", addParam(prms, dsAllTable.Tables[0].Rows[i]["F_TYPE"].ToString())));
                                 MoMain.SqlQryWrite.Qry = sb.ToString();
 
                                 //--DATABASE Connect & Transaction
