@@ -7,7 +7,7 @@ namespace CableBuilder
     /// </summary>
     public class NetworkConnector
     {
-        [StructLayout(LayoutKind.Sequential)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
         private class NETRESOURCE
         {
             public int dwScope, dwType = 1, dwDisplayType, dwUsage;
