@@ -34,7 +34,15 @@ namespace CableBuilder
             _dsProcInfo = dsDesignInfos;
             //link SQL server
             oleCon.Open();
-            sqlCon.Open();
+            try
+            {
+                sqlCon.Open();
+            }
+            catch
+            {
+                oleCon.Close();
+                throw;
+            }
 
             SqlTransaction sqlTran= sqlCon.BeginTransaction();
             OleDbTransaction oleTran = oleCon.BeginTransaction();
@@ -187,7 +195,15 @@ namespace CableBuilder
             oleCon.Open();
             OleDbTransaction oleTran = oleCon.BeginTransaction();
 
-            sqlCon.Open();
+            try
+            {
+                sqlCon.Open();
+            }
+            catch
+            {
+                oleCon.Close();
+                throw;
+            }
             SqlTransaction sqlTran = sqlCon.BeginTransaction();
 
              try
@@ -229,7 +245,15 @@ namespace CableBuilder
             OleDbTransaction oleTran = oleCon.BeginTransaction();
 
             int iReturnRows = 0;
-            sqlCon.Open();
+            try
+            {
+                sqlCon.Open();
+            }
+            catch
+            {
+                oleCon.Close();
+                throw;
+            }
             SqlTransaction sqlTran = sqlCon.BeginTransaction();
             try
             {
@@ -960,6 +984,10 @@ namespace CableBuilder
 
             if (File.Exists(cablefilename))
             {
+                if (File.Exists(dirName + "CableFix_old.mdb"))
+                {
+                    File.Delete(dirName + "CableFix_old.mdb");
+                }
                 File.Move(cablefilename, dirName + "CableFix_old.mdb");
             }
 
