@@ -54,13 +54,14 @@ namespace CableBuilder
         {
             lbErp.Visible = dgvCode.Visible = btnErpSend.Visible = blErp;
 
+            CodeMake();
+
             if (blErp)
             {
                 CodeSearch();
             }
 
             blLoading = false;
-            CodeMake();
         }
 
         /// <summary>
@@ -302,6 +303,7 @@ namespace CableBuilder
             {
                 sCableCodeMain = CodeMake();
                 DataSet dsItem = CodeSave(sCableCodeMain);
+                CodeSearch();
                 dsItem.Tables[1].Clear();
                 dsItem.Tables[1].Merge(dsCode.Tables[0]);
 
