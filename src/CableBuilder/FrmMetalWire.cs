@@ -162,7 +162,7 @@ namespace CableBuilder
             cmbSize.Text = "";
             cmbSize.DropDownStyle = ComboBoxStyle.Simple;
             
-            btnOK.Enabled = true;
+            btnCondOK.Enabled = true;
             cmbSize.Select();
         }
 
