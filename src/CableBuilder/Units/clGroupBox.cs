@@ -24,11 +24,11 @@ namespace CableBuilder
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			Size tSize = TextRenderer.MeasureText(this.Text, this.Font);
-			Rectangle borderRect = e.ClipRectangle;
+			Rectangle borderRect = this.ClientRectangle;
 			borderRect.Y = borderRect.Y + (tSize.Height / 2);
 			borderRect.Height = borderRect.Height - (tSize.Height / 2); 
 			ControlPaint.DrawBorder(e.Graphics, borderRect, Color.LightGray, ButtonBorderStyle.Solid);
-			Rectangle textRect = e.ClipRectangle;
+			Rectangle textRect = this.ClientRectangle;
 			textRect.X = textRect.X + 6;
 			textRect.Width = tSize.Width + 1;  //라인의 굵기만큼 크기 확장
 			textRect.Height = tSize.Height;
