@@ -301,14 +301,24 @@ namespace CableBuilder
 
 		private void btnSthOK_Click(object sender, System.EventArgs e)
 		{
+			float fWireDia, fPitch, fFactor;
+			int iWireCnt;
+			if (!float.TryParse(cmbWireDia.Text, out fWireDia) || !int.TryParse(tbWireNbrs.Text, out iWireCnt)
+				|| !float.TryParse(tbDesignPitch.Text, out fPitch) || !float.TryParse(tbWireFactor.Text, out fFactor))
+			{
+				MessageBox.Show(MoMain.CS("Please check the input values.//입력값을 확인하세요."));
+				this.DialogResult = DialogResult.None;
+				return;
+			}
+
 			MoMain.ZCable[iConCnt].MaterialName = sMatMainName;
 			CWire = new csConcentricWire(sPcd, iConCnt);
 			CWire.Name = sMatMainName;
-			CWire.WireDiameter = Convert.ToSingle(cmbWireDia.Text);
-			CWire.WireCount = Convert.ToInt32(tbWireNbrs.Text);
-			CWire.PitchTimes = Convert.ToSingle(tbDesignPitch.Text);
+			CWire.WireDiameter = fWireDia;
+			CWire.WireCount = iWireCnt;
+			CWire.PitchTimes = fPitch;
 			CWire.PitchBase = cmbPitchbase.SelectedItem.ToString();
-			CWire.sWireFactor = Convert.ToSingle(tbWireFactor.Text);
+			CWire.sWireFactor = fFactor;
 			CWire.Direction = cmbDir.SelectedItem == null ? "" : cmbDir.SelectedItem.ToString();
 
 			if (tbDensity.Text == "")
