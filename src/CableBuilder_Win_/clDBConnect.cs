@@ -699,7 +699,7 @@ namespace CableBuilder
                     {
                         for (int i = 0; i < dsTable.Tables[iDscnt].Rows.Count; i++)
                         {
-                            if (dsAllTable.Tables[0].Rows[i].RowState == DataRowState.Added)
+                            if (dsTable.Tables[iDscnt].Rows[i].RowState == DataRowState.Added)
                             {
                                 string sTable = string.Empty;
                                 string sIns = string.Empty;
