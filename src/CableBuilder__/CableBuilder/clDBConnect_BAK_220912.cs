@@ -369,7 +369,15 @@ namespace CableBuilder
             {
                 oleAdap.SelectCommand.Parameters.AddWithValue("?", oParam);
             }
-            iRet = iRet + oleAdap.Fill(ds);
+            try
+            {
+                iRet = iRet + oleAdap.Fill(ds);
+            }
+            catch
+            {
+                oleCon.Close();
+                throw;
+            }
 
             if (iRet > 0)
             {
@@ -402,8 +410,8 @@ namespace CableBuilder
         ////////////////////////////////////////////
         public virtual DataSet getSearch_BAS_ITEM_MASTER(Hashtable hashtable, System.Data.DataSet dsDesign, int iDsCnt)
         {
-            oleCon.Open();
             dsDesign.Tables[iDsCnt].Clear();
+            oleCon.Open();
 
             OleDbTransaction oleTran = oleCon.BeginTransaction();
 
@@ -508,7 +516,15 @@ namespace CableBuilder
             {
                 oleAdap.SelectCommand.Parameters.AddWithValue("?", oParam);
             }
-            iRet = iRet + oleAdap.Fill(dsDesign.Tables[iDsCnt]);
+            try
+            {
+                iRet = iRet + oleAdap.Fill(dsDesign.Tables[iDsCnt]);
+            }
+            catch
+            {
+                oleCon.Close();
+                throw;
+            }
 
             if (iRet > 0)
             {
