@@ -165,7 +165,7 @@ namespace CableBuilder
                                     if (tmpstr.ToUpper() == KeyB.ToUpper()) { saveIt = true; continue; } // 저장 Key와 일치하면....저장
 
                                     // 공란으로 분  이 구분된 Key 가 왔을때......(StoredPorcedure INDEX/INDEXITEM/ITEM/MIN/MAX 를 위해 분해해서 확인해 본다)
-                                    string[] cksum = tmpstr.Split(' '); // 단락 다음에 분이 오는 경우가 있어서 이렇게 한다.
+                                    string[] cksum = tmpstr.ToUpper().Split(' '); // 단락 다음에 분이 오는 경우가 있어서 이렇게 한다.
 
                                     bool bChk = Array.IndexOf(cksum, KeyB.ToUpper()) >= 0;
                                     if (bChk) { saveIt = true; break; } // 저장 key와 KeyM이 있으면.....(맞으면)...저장한다.
@@ -268,6 +268,7 @@ namespace CableBuilder
                 string[] arrData;
                 string Key, Data, FirstKey;
                 int iArrLen;
+                DbHash.Clear();
 
                 iArrLen = Variables.Length - 1;
                 FirstKey = "";
@@ -717,7 +718,7 @@ namespace CableBuilder
                                             break;
                                         default:
                                             if (!comLine)
-                                                if (arr1[LoopNum].Split('=').Length > 3) Data = Data + Environment.NewLine + arr1[LoopNum]; // 처음에 공란 발생하면 168120식 오류 발생함.
+                                                if (arr1[LoopNum].Split('=').Length > 3) Data = Data + "\n" + arr1[LoopNum]; // 처음에 공란 발생하면 168120식 오류 발생함.
                                             break;
                                     }
                                     break;
