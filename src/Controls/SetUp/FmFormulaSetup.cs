@@ -145,6 +145,8 @@ namespace CableBuilder.Forms.Setup
                     this.Width = 1032;
                     break;
                 case EmTable.BAS_DESIGN_COEFF:
+                    bsMain.DataSource = dsMain.Tables[0];
+                    dgvMain.DataSource = bsMain;
                     #region
                     dgvMain.Columns["SPEC"].HeaderText = "규격";
                     dgvMain.Columns["DWGT"].HeaderText = "도체중량계수";
@@ -433,8 +435,8 @@ namespace CableBuilder.Forms.Setup
                 DialogResult rsl = MessageBox.Show("저장되지 않은 데이터가 있습니다. \r\n저장후 종료할까요?", "종료", MessageBoxButtons.YesNoCancel);
                 if (rsl == DialogResult.Yes)
                 {
-                    SetSave();
-                    Dispose(true);
+                    if (SetSave().ContainsKey("ERROR")) e.Cancel = true;
+                    else Dispose(true);
                 }
                 else if (rsl == DialogResult.No)
                     return;
@@ -478,9 +480,10 @@ namespace CableBuilder.Forms.Setup
         private void dgvMain_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             string sCol = dgvMain.Columns[e.ColumnIndex].DataPropertyName;
-            if (dsMain.Tables[0].Rows[e.RowIndex].RowState != DataRowState.Added)
+            DataRow drRow = ((DataRowView)dgvMain.Rows[e.RowIndex].DataBoundItem).Row;
+            if (drRow.RowState != DataRowState.Added)
             {
-                if (dsMain.Tables[0].Rows[e.RowIndex][sCol, DataRowVersion.Original].ToString() != dsMain.Tables[0].Rows[e.RowIndex][sCol].ToString())
+                if (drRow[sCol, DataRowVersion.Original].ToString() != drRow[sCol].ToString())
                 {
                     emedit = EmEdit.True;
                     ButtenEnableSet();
@@ -488,7 +491,7 @@ namespace CableBuilder.Forms.Setup
             }
             else
             {
-                if (!string.IsNullOrEmpty(dsMain.Tables[0].Rows[e.RowIndex][sCol].ToString()))
+                if (!string.IsNullOrEmpty(drRow[sCol].ToString()))
                 {
                     emedit = EmEdit.True;
                     ButtenEnableSet();
@@ -503,7 +506,8 @@ namespace CableBuilder.Forms.Setup
         // 규격조회
         private void BAS_DESIGN_COEFF_CellEnter(int rowidx, int colidx)
         {
-            if (dsMain.Tables[0].Rows[rowidx].RowState == DataRowState.Added)
+            DataRowView drv = dgvMain.Rows[rowidx].DataBoundItem as DataRowView;
+            if (drv != null && drv.Row.RowState == DataRowState.Added)
             {
                 switch (dgvMain.Columns[colidx].Name)
                 {
@@ -526,7 +530,8 @@ namespace CableBuilder.Forms.Setup
         // 계산식 조회
         private void BAS_FORMULA_CellEnter(int rowidx, int colidx)
         {
-            if (dsMain.Tables[0].Rows[rowidx].RowState == DataRowState.Added)
+            DataRowView drv = dgvMain.Rows[rowidx].DataBoundItem as DataRowView;
+            if (drv != null && drv.Row.RowState == DataRowState.Added)
             {
                 switch (dgvMain.Columns[colidx].Name)
                 {
@@ -656,7 +661,7 @@ namespace CableBuilder.Forms.Setup
                 DialogResult rst = MessageBox.Show("저장되지 않은 데이터가 있습니다. \r\n저장후 조회할까요?", "조회확인", MessageBoxButtons.YesNoCancel);
                 if (rst == DialogResult.Yes)
                 {
-                    SetSave();
+                    if (SetSave().ContainsKey("ERROR")) return;
                 }
                 else if (rst != DialogResult.No)
                     return;
@@ -716,7 +721,7 @@ namespace CableBuilder.Forms.Setup
             }
         }
 
-        private void SetSave()
+        private Hashtable SetSave()
         {
             Hashtable ht_rs = new Hashtable();
             dgvMain.EndEdit();
@@ -747,6 +752,7 @@ namespace CableBuilder.Forms.Setup
                     ButtenEnableSet();
                 }
             }
+            return ht_rs;
         }
 
         /// <summary>
@@ -806,16 +812,17 @@ namespace CableBuilder.Forms.Setup
             if (dgvMain.SelectedCells.Count == 0 || emtable != EmTable.BAS_FORMULA) return;    // 기준정보는 표에서 바로 고친다
 
             int iChr = dgvMain.SelectedCells[0].RowIndex;
-            string sFormulaName = dsMain.Tables[0].Rows[iChr]["F_NAME"].ToString();
-            string iUsing = dsMain.Tables[0].Rows[iChr]["F_USE"].ToString();
+            DataRow drSel = ((DataRowView)dgvMain.Rows[iChr].DataBoundItem).Row;
+            string sFormulaName = drSel["F_NAME"].ToString();
+            string iUsing = drSel["F_USE"].ToString();
             if (!OpenFmForulaAdd(sFormulaName, iUsing)) return;
 
-            dsMain.Tables[0].Rows[iChr]["F_NAME"] = sForula;
-            dsMain.Tables[0].Rows[iChr]["F_USE"] = sYN;
+            drSel["F_NAME"] = sForula;
+            drSel["F_USE"] = sYN;
 
-            if (dsMain.Tables[0].Rows[iChr].RowState == DataRowState.Unchanged)
+            if (drSel.RowState == DataRowState.Unchanged)
             {
-                dsMain.Tables[0].Rows[iChr].SetModified();
+                drSel.SetModified();
             }
 
             emedit = EmEdit.True;
