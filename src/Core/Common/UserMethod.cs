@@ -1982,7 +1982,7 @@ namespace CableBuilder {
         public static bool GridCulumEmptyCheck(QuickDataGridView dgvTmp, string[] sColumnName) {
             for (int i = 0; i < dgvTmp.Rows.Count; i++) {
                 for (int j = 0; j < sColumnName.Length; j++) {
-                    if (string.IsNullOrEmpty(dgvTmp.Rows[i].Cells[sColumnName[j]].Value.ToString())) {
+                    if (string.IsNullOrEmpty(Convert.ToString(dgvTmp.Rows[i].Cells[sColumnName[j]].Value))) {
                         MessageBox.Show(dgvTmp.Columns[sColumnName[j]].HeaderText + "는(은) 입력이 되지 않았습니다.", "저장오류",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         dgvTmp.CurrentCell = dgvTmp.Rows[i].Cells[sColumnName[j]];
@@ -1995,7 +1995,7 @@ namespace CableBuilder {
         public static bool GridCulumEmptyCheck(DataGridView dgvTmp, string[] sColumnName) {
             for (int i = 0; i < dgvTmp.Rows.Count; i++) {
                 for (int j = 0; j < sColumnName.Length; j++) {
-                    if (string.IsNullOrEmpty(dgvTmp.Rows[i].Cells[sColumnName[j]].Value.ToString())) {
+                    if (string.IsNullOrEmpty(Convert.ToString(dgvTmp.Rows[i].Cells[sColumnName[j]].Value))) {
                         MessageBox.Show(dgvTmp.Columns[sColumnName[j]].HeaderText + "는(은) 입력이 되지 않았습니다.", "저장오류",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                         dgvTmp.CurrentCell = dgvTmp.Rows[i].Cells[sColumnName[j]];
