@@ -180,7 +180,7 @@ namespace CableBuilder
             else
             {
                 if (Sqmm > 400)
-                    iThick = Array.IndexOf<string>(items, "0.1");
+                    iThick = Array.IndexOf<string>(items, "0.10");
                 else
                     iThick = Array.IndexOf<string>(items, "0.08");
             }
@@ -239,6 +239,14 @@ namespace CableBuilder
                         DialogResult = System.Windows.Forms.DialogResult.None;
                         return;
                     }
+                }
+
+                if (tbDensity.Text == "")
+                {
+                    MessageBox.Show("밀도를 입력하세요");
+                    tbDensity.Focus();
+                    DialogResult = System.Windows.Forms.DialogResult.None;
+                    return;
                 }
 
                 STape = new csTaping(iConCnt);
