@@ -199,7 +199,7 @@ namespace CableBuilder
             string[] arTapeData = sTapeData.Split('=');
 
             SelectedTape.Name = MoMain.CS(arTapeData[0]).Trim();
-            tbDensity.Text = arTapeData[0];
+            tbDensity.Text = arTapeData[1];
             if (arTapeData[1].ToUpper() != "X") SelectedTape.Density = (float)MoMain.Val(arTapeData[1]);
             string[] ss = arTapeData[2].Trim().Split(' ');
             int m = ss.Length - 1;

@@ -255,7 +255,7 @@ namespace CableBuilder
             int iSubGroup = cmbSubGroup.SelectedIndex;
             string strTapeData = TapeDatas[iSubGroup];
             string[] tgsTape = strTapeData.Split('=');
-            tbDensity.Text = tgsTape[0];
+            tbDensity.Text = tgsTape[1];
             if (tgsTape[1].ToUpper() != "X")
             {
                 SelectedTape.Density = MoMain.Val(tgsTape[1]);
@@ -480,7 +480,7 @@ namespace CableBuilder
                 {
                     if (cabSqmm > 400)
                     {
-                        index = Array.IndexOf(specs, "0.1");
+                        index = Array.IndexOf(specs, "0.10");
                     }
                     else
                     {
@@ -604,13 +604,13 @@ namespace CableBuilder
 
         private void btnAddTapeT_Click(object sender, EventArgs e)
         {
-            fps = new FmFormulaProcSetup(sFormula_Type2, iConCnt, "EXC");
+            FmFormulaProcSetup fpsThick = new FmFormulaProcSetup(sFormula_Type2, iConCnt, "EXC");
 
-            DialogResult dresult = fps.ShowDialog(this);
+            DialogResult dresult = fpsThick.ShowDialog(this);
 
             if (dresult == DialogResult.OK)
             {
-                tbExcFormulaThickness.Text = fps.cbFormula.Text;
+                tbExcFormulaThickness.Text = fpsThick.cbFormula.Text;
             }           
         }
 
@@ -622,8 +622,8 @@ namespace CableBuilder
 
             if (dresult == DialogResult.OK)
             {
-                fps = new FmFormulaProcSetup(sFormula_Type1, iConCnt, "");
-                tbExcFormulaWidth.Text = fps.cbFormula.Text;
+                FmFormulaProcSetup fpsWidth = new FmFormulaProcSetup(sFormula_Type1, iConCnt, "");
+                tbExcFormulaWidth.Text = fpsWidth.cbFormula.Text;
             }
         }
 
