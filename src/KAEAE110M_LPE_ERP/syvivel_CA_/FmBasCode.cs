@@ -119,6 +119,8 @@ namespace CableBuilder
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            bsMain.EndEdit();
+            bsSub.EndEdit();
             if (dsMain.GetChanges() != null &&
                 MessageBox.Show("저장되지 않은 데이터가 있습니다. \r\n저장하지 않고 조회할까요?", "조회확인", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
@@ -194,6 +196,12 @@ namespace CableBuilder
 
         private void dgvMain_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            DataRowView drv = dgvMain.Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (dgvMain.Columns[e.ColumnIndex].Name == "MAIN_CODE" && drv != null && !string.IsNullOrEmpty(bsSub.Filter))
+            {
+                foreach (DataRow dr in dsMain.Tables[1].Select(bsSub.Filter))
+                    dr["MAIN_CODE"] = drv["MAIN_CODE"];
+            }
             SubFilter();
         }
 
@@ -201,6 +209,8 @@ namespace CableBuilder
         {
             dgvMain.EndEdit();
             dgvSub.EndEdit();
+            bsMain.EndEdit();
+            bsSub.EndEdit();
             if (dsMain.GetChanges() == null) return;
 
             DialogResult rsl = MessageBox.Show("저장되지 않은 데이터가 있습니다. \r\n저장후 종료할까요?", "종료", MessageBoxButtons.YesNoCancel);
