@@ -60,8 +60,15 @@ namespace CableBuilder
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
+			float designPitch;
+			if (!float.TryParse(this.tbDesignPitch.Text, out designPitch))
+			{
+				this.DialogResult = DialogResult.None;
+				this.tbDesignPitch.Focus();
+				return;
+			}
 			this.PitchSpecified = this.tbPitchSpecified.Text;
-			this.DesignPitch = Convert.ToSingle(this.tbDesignPitch.Text);
+			this.DesignPitch = designPitch;
 			this.PitchBase = this.cmbPitchbase.SelectedItem.ToString();
 			this.Direction = this.cmbDir.SelectedItem.ToString();
 		}
