@@ -314,7 +314,16 @@ namespace CableBuilder
                 }
             }
 
+            if (tbDensity.Text == "")
+            {
+                MessageBox.Show("비중을 입력하세요");
+                tbDensity.Focus();
+                DialogResult = DialogResult.None;
+                return;
+            }
+
             STape = new csTaping(iConCnt);
+            STape.Style = csTaping.enStyle.Armour;
             if (cbUserTape.SelectedValue.ToString() == "-1")
             {
                 STape.Name = cmbMaterial.SelectedItem.ToString();
