@@ -433,6 +433,7 @@ namespace CableBuilder
             OleDbTransaction tran = oleCon.BeginTransaction();
             StringBuilder oQry;
             int rowAffect = 0;
+            try
 
             {
                 oQry = new StringBuilder();
@@ -457,7 +458,10 @@ namespace CableBuilder
                 }
             }
             
-            oleCon.Close();
+            finally
+            {
+                oleCon.Close();
+            }
             return dtUnitPrice;
 
         }
@@ -470,6 +474,7 @@ namespace CableBuilder
             StringBuilder oQry;
             List<OleDbParameter> lstParam = new List<OleDbParameter>();
             int rowAffect = 0;
+            try
             
             {
                 oQry = new StringBuilder();
@@ -506,7 +511,10 @@ namespace CableBuilder
                 }
             }
             
-            oleCon.Close();
+            finally
+            {
+                oleCon.Close();
+            }
             return dsDesign;
         }
         #endregion 작업유형등록
@@ -522,6 +530,7 @@ namespace CableBuilder
             StringBuilder oQry;
             List<OleDbParameter> lstParam = new List<OleDbParameter>();
             int rowAffect = 0;
+            try
             
             {
                 oQry = new StringBuilder();
@@ -583,7 +592,10 @@ namespace CableBuilder
                 }
             }
             
-            oleCon.Close();
+            finally
+            {
+                oleCon.Close();
+            }
             return dsDesign;
         }
 
@@ -596,6 +608,7 @@ namespace CableBuilder
             StringBuilder oQry;
             List<OleDbParameter> lstParam = new List<OleDbParameter>();
             int rowAffect = 0;
+            try
             
             {
                 oQry = new StringBuilder();
@@ -665,7 +678,10 @@ namespace CableBuilder
                 }
             }
             
-            oleCon.Close();
+            finally
+            {
+                oleCon.Close();
+            }
             return dsDesign;
         }
 
@@ -678,6 +694,7 @@ namespace CableBuilder
             StringBuilder oQry;
             List<OleDbParameter> lstParam = new List<OleDbParameter>();
             int rowAffect = 0;
+            try
             
             {
                 oQry = new StringBuilder();
@@ -731,7 +748,10 @@ namespace CableBuilder
                 }
             }
             
-            oleCon.Close();
+            finally
+            {
+                oleCon.Close();
+            }
             return dsDesign;
         }
 
@@ -746,6 +766,8 @@ namespace CableBuilder
             List<OleDbParameter> lstParam = new List<OleDbParameter>();
             DataSet rDs = new DataSet();
             int rowAffect = 0;
+            try
+            {
 
             oQry.AppendLine("SELECT ");
             oQry.AppendLine("     CABLE_NUM                    ");
@@ -795,7 +817,11 @@ namespace CableBuilder
             {
                 tran.Commit();
             }
-            oleCon.Close();
+            }
+            finally
+            {
+                oleCon.Close();
+            }
             return rDs;
         }
         #endregion 기준원가참고이력조회
