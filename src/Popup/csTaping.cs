@@ -188,7 +188,7 @@ namespace CableBuilder
             }
             else
             {
-                this.THK = (float)(Math.Round((double)this.THK, 3));
+                this.THK = (float)(Math.Round((double)this.Thickness, 3));
             }
 
             this.InnerDia = MoMain.ZCable[iConCnt].OuterDia;
@@ -283,7 +283,7 @@ namespace CableBuilder
                     {
                         if (sKey.EndsWith("%"))
                         {
-                            float f = MoMain.Val(sKey.Replace("%", "")) * 100.0f;
+                            float f = MoMain.Val(sKey.Replace("%", "")) / 100.0f;
                             fFactor = 1.0f / (1.0f - f);
                         }
                         break;
@@ -386,7 +386,7 @@ namespace CableBuilder
                     {
                         if (sKey1.EndsWith("%"))
                         {
-                            float f = MoMain.Val(sKey1.Replace("%", "")) * 100.0f;
+                            float f = MoMain.Val(sKey1.Replace("%", "")) / 100.0f;
                             fFactor = 1.0f / (1.0f - f);
                         }
                         break;
@@ -581,7 +581,7 @@ namespace CableBuilder
                     {
                         if (sKey1.EndsWith("%"))
                         {
-                            float f = MoMain.Val(sKey1.Replace("%", "")) * 100.0f;
+                            float f = MoMain.Val(sKey1.Replace("%", "")) / 100.0f;
                             fFactor = 1.0f / (1.0f + f);
                         }
                         break;
