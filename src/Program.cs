@@ -35,10 +35,10 @@ namespace CableBuilder
 
                 ws.Cells.NumberFormat = "@";
 
-                if (dgv.Rows.Count == 0) { MessageBox.Show("출력할 데이터가 없습니다"); return; }
-
                 try
                 {
+                    if (dgv.Rows.Count == 0) { MessageBox.Show("출력할 데이터가 없습니다"); return; }
+
                     for (int i = 0; i < dgv.Columns.Count; i++)
                     {
                         ws.Range[ws.Cells[2, i + 1], ws.Cells[2, i + 1]].Interior.ColorIndex = 20;
@@ -118,7 +118,7 @@ namespace CableBuilder
                                 case "순서":
                                     if (fm.dgvShow.Rows[i].Cells[j].Value.ToString() == "1")
                                     {
-                                        ws.Range["A" + (i + 3).ToString(),"D" + (i + 3).ToString()].Interior.Color = System.Drawing.Color.PeachPuff;
+                                        ws.Range["A" + (i + 3).ToString(),"D" + (i + 3).ToString()].Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.PeachPuff);
                                     }
                                     break;
                             }

@@ -226,7 +226,7 @@ namespace Microsoft.Office.Interop.Excel
         private readonly IXLStyle style;
         internal Interior(IXLStyle s) { style = s; }
 
-        public object Color { set { style.Fill.BackgroundColor = XLColor.FromColor((System.Drawing.Color)value); } }
+        public object Color { set { style.Fill.BackgroundColor = XLColor.FromColor(ColorTranslator.FromOle(Convert.ToInt32(value))); } }
         public object ColorIndex { set { style.Fill.BackgroundColor = XLColor.FromIndex(Convert.ToInt32(value)); } }
     }
 

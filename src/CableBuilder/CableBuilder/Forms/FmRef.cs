@@ -239,7 +239,7 @@ namespace CableBuilder.Forms
                         switch (dgv.Columns[j].Name)
                         {
                             case "순서": if (dgv.Rows[i].Cells[j].Value.ToString() == "1")
-                                    exSheet.get_Range("A" + (i + 3).ToString(), "E" + (i + 3).ToString()).Interior.Color = Color.PeachPuff;
+                                    exSheet.get_Range("A" + (i + 3).ToString(), "E" + (i + 3).ToString()).Interior.Color = ColorTranslator.ToOle(Color.PeachPuff);
                                 break;
                         }
 
