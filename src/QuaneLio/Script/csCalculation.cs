@@ -530,7 +530,7 @@ namespace CableBuilder
                     break;
                 case "Single":
                 case "Decimal":
-                case "Integer":
+                case "Int32":
                 case "Double":
                     X1 = Convert.ToSingle(OD1);
                     break;
@@ -547,7 +547,7 @@ namespace CableBuilder
                     break;
                 case "Single":
                 case "Decimal":
-                case "Integer":
+                case "Int32":
                 case "Double":
                     X2 = Convert.ToSingle(OD2);
                     break;
@@ -584,7 +584,7 @@ namespace CableBuilder
                     break;
                 case "Single":
                 case "Decimal":
-                case "Integer":
+                case "Int32":
                 case "Double":
                     X1 = Convert.ToSingle(OD1);
                     break;
@@ -602,7 +602,7 @@ namespace CableBuilder
                     break;
                 case "Single":
                 case "Decimal":
-                case "Integer":
+                case "Int32":
                 case "Double":
                     X2 = Convert.ToSingle(OD2);
                     break;
@@ -642,10 +642,10 @@ namespace CableBuilder
                         switch (sT)
                         {
                             case "C":
-                                fResult = 0 * (T0 - 32);
+                                fResult = 5F / 9 * (T0 - 32);
                                 break;
                             case "F":
-                                fResult = 1 * T0 + 32;
+                                fResult = 9F / 5 * T0 + 32;
                                 break;
                             default:
                                 fResult = T0 + 273.15F;
@@ -882,7 +882,7 @@ namespace CableBuilder
                         fResult = (float)Math.Abs(fFnData);
                         break;
                     case "temp":
-                        fResult = 0 * (fFnData - 32);
+                        fResult = 5F / 9 * (fFnData - 32);
                         break;
                     case "sin":
                         fResult = Convert.ToSingle(Math.Sin(fFnData));
@@ -1268,14 +1268,14 @@ namespace CableBuilder
                     fResult = (float)0.3048;
                     break;
                 case "cm":
-                    fResult = 0;
+                    fResult = (float)0.01;
                     break;
                 case "in":
                 case "inch":
                     fResult = (float)0.0254;
                     break;
                 case "mm":
-                    fResult = 0;
+                    fResult = (float)0.001;
                     break;
                 case "mil":
                     fResult = (float)0.0000254;
@@ -1329,7 +1329,7 @@ namespace CableBuilder
                     fResult = (float)0.3048;
                     break;
                 case "cm2":
-                    fResult = 0;
+                    fResult = (float)0.01;
                     break;
                 case "in2":
                 case "inch2":
@@ -1337,7 +1337,7 @@ namespace CableBuilder
                     break;
                 case "mm2":
                 case "sqmm":
-                    fResult = 0;
+                    fResult = (float)0.001;
                     break;
                 default:
                     fResult = 0;
@@ -1410,7 +1410,7 @@ namespace CableBuilder
                     fResult = (float)0.3048;
                     break;
                 case "cm3":
-                    fResult = 0;
+                    fResult = (float)0.01;
                     break;
                 case "in3":
                 case "inch3":
@@ -1418,7 +1418,7 @@ namespace CableBuilder
                     break;
                 case "mm3":
                 case "cbmm":
-                    fResult = 0;
+                    fResult = (float)0.001;
                     break;
                 default:
                     fResult = 0;
@@ -1433,15 +1433,15 @@ namespace CableBuilder
             switch (Key)
             {
                 case "cc":
-                    fResult = 0;
+                    fResult = (float)0.000001;
                     break;
                 case "l":
                 case "ltr":
                 case "litter":
-                    fResult = 0;
+                    fResult = (float)0.001;
                     break;
                 case "dl":
-                    fResult = 0;
+                    fResult = (float)0.0001;
                     break;
                 case "gal":
                     fResult = (float)0.0037854116;
@@ -1478,10 +1478,10 @@ namespace CableBuilder
             {
                 case "g":
                 case "gram":
-                    fResult = 0;
+                    fResult = (float)0.001;
                     break;
                 case "mg":
-                    fResult = 0;
+                    fResult = (float)0.000001;
                     break;
                 case "kg":
                 case "kgf":
@@ -1537,7 +1537,7 @@ namespace CableBuilder
                     switch (Key)
                     {
                         case "pa":
-                            fResult = 0;
+                            fResult = (float)0.000010197162129779;
                             break;
                         case "hpa":
                             fResult = (float)0.0010197162129779;
@@ -1570,9 +1570,9 @@ namespace CableBuilder
                             fResult = 1;
                             break;
                         case "dyne":
-                            fResult = 0;
+                            fResult = (float)0.0000010197162129779;
                             break;
-                        case "N":
+                        case "n":
                             fResult = (float)0.10197162129779;
                             break;
                         case "lb":
@@ -1637,7 +1637,7 @@ namespace CableBuilder
                             fResult=(float)0.5144446;
                             break;
                         case "mpm":
-                            fResult = 0;
+                            fResult = (float)0.016666667;
                             break;
                         default:
                             break;
@@ -1671,14 +1671,14 @@ namespace CableBuilder
                             fResult = (float)0.3048;
                             break;
                         case "cm":
-                            fResult = 0;
+                            fResult = (float)0.01;
                             break;
                         case "in":
                         case "inch":
                             fResult = (float)0.0254;
                             break;
                         case "mm":
-                            fResult = 0;
+                            fResult = (float)0.001;
                             break;
                         default:
                             break;
