@@ -707,7 +707,9 @@ namespace CableBuilder
 
                     objMainParam[iProcIdx] = htbCable;
                     cmbShieldBed.Enabled = false;
+                    csShield tapeShield = Shield;
                     BtnShieldOK_Click(sender, e);
+                    Shield = tapeShield;
                     UserMethod.CrossSection(iProcIdx, objMainParam, sProc_Code);
                     
                     break;
@@ -740,7 +742,9 @@ namespace CableBuilder
                     objMainParam[iProcIdx] = htbCable;
                     cmbShieldBed.Enabled = false;
 
+                    csShield wireShield = Shield;
                     BtnShieldOK_Click(sender, e);
+                    Shield = wireShield;
                     UserMethod.CrossSection(iProcIdx, objMainParam, sProc_Code);
                     
                     break;

@@ -535,7 +535,9 @@ namespace CableBuilder
                             objMainParam[iProcIdx] = inputHash;
                             MoMain.ZCable[iConCnt].ProcColorList = string.Empty;
                             MoMain.ZCable[iConCnt].ProcColor = null;
+                            csArmour selectedArmour = Armour;
                             BtnArmOK_Click(sender, e);
+                            Armour = selectedArmour;
                             UserMethod.CrossSection(iProcIdx, objMainParam, cd);
                         }
                     }
@@ -574,7 +576,9 @@ namespace CableBuilder
                             cmbArmBed.Enabled = false;
                             InputDel_ProcCableData(inputHash, InputDel.Add, iConCnt);
                             objMainParam[iProcIdx] = inputHash;
+                            csArmour selectedArmour = Armour;
                             BtnArmOK_Click(sender, e);
+                            Armour = selectedArmour;
                             UserMethod.CrossSection(iProcIdx, objMainParam, cd);
                         }
                     }
