@@ -205,9 +205,9 @@ namespace CableBuilder
 				}
 				if (hashtable.ContainsKey("도체중량계수"))
 				{
-					if (string.IsNullOrEmpty(hashtable["중량계수"].ToString()) == false)
+					if (string.IsNullOrEmpty(hashtable["도체중량계수"].ToString()) == false)
 					{
-						sb.AppendLine(string.Format("     AND DWGT = '{0}'", EscapeSql(hashtable["중량계수"].ToString())));
+						sb.AppendLine(string.Format("     AND DWGT = '{0}'", EscapeSql(hashtable["도체중량계수"].ToString())));
 					}
 				}
 				if (hashtable.ContainsKey("고압차페테이프폭"))
