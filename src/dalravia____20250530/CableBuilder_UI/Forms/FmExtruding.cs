@@ -664,8 +664,8 @@ namespace CableBuilder
 
             if (fes.ShowDialog(this) == DialogResult.OK)
             {
-                fps = new CableBuilder.Forms.Setup.FmFormulaProcSetup(sFormula_Type2, iConCnt, "");
-                tbExcFormulaThickness.Text = fps.cbFormula.Text;
+                CableBuilder.Forms.Setup.FmFormulaProcSetup fpsThk = new CableBuilder.Forms.Setup.FmFormulaProcSetup(sFormula_Type2, iConCnt, "");
+                tbExcFormulaThickness.Text = fpsThk.cbFormula.Text;
             }
         }
 
