@@ -338,7 +338,7 @@ namespace CableBuilder
                     {
                         if (inthk == "내도두께")
                             inthk = string.Empty;
-                        tbThkMain.Text = inthk;
+                        MoMain.ew.Write(tbThkMain, varth.Nom.ToString(), true);
                     }
 
                     Insulation.Weight = Insulation.GetDensity();
