@@ -169,6 +169,33 @@ namespace CableBuilder.Tests
             }
         }
 
+        /// <summary>
+        /// 단면적(mm2)으로 준 금속선 : 지름의 단위는 mm, 도체를 설계하기 전에는 최종 확인을 누를 수 없다
+        /// </summary>
+        [Fact]
+        public void MetalWireGivenByAreaKeepsItsDiameterInMm()
+        {
+            EventHandler idle = CloseBoxes(new List<string>());
+            Application.Idle += idle;
+            try
+            {
+                Form fm = Open("btnMetalWire_Click");
+                Pick(fm, "cmbSpec", "KS");
+                Pick(fm, "cmbCondMaterial", "CU");
+                Pick(fm, "cmbCondSubGroups", "A");
+                Pick(fm, "cmbUnit", "mm2");
+                Assert.False(Field<Button>(fm, "btnOK").Enabled);
+                Field<ComboBox>(fm, "cmbSize").Text = "1.0";
+                Click(fm, "btnCondOK_Click");
+                Assert.Equal("mm", Field<csMetalWire>(fm, "MetalWire").Diameter.Unit);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                CloseAll();
+            }
+        }
+
         [Theory]
         [InlineData("N : ACSR")]
         [InlineData("NW : ACSR-AW")]    // 다른 강심 선종도 그리스 목록을 받는다

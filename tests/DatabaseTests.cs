@@ -138,9 +138,11 @@ namespace CableBuilder.Tests
             ds.Tables[0].Rows.Add("C01", null, "규격*2", "Y", "BAS");
             ds.Tables[0].Rows.Add("I01", null, "절연두께*2", "Y", "BAS");
             db.setSave_BAS_FORMULA();
+            ds.Tables[0].Rows.Add("C01", null, "=A1*2", "Y", "EXC");
+            db.setSave_BAS_FORMULA();
 
             db.getSearch_BAS_FORMULA(new Hashtable());
-            Assert.Equal("C01-1 C01-2 I01-1", string.Join(" ", ds.Tables[0].Rows.Cast<DataRow>().Select(r => r["CODE"] + "-" + r["CODE_SEQ"])));
+            Assert.Equal("C01-1 C01-2 C01-3 I01-1", string.Join(" ", ds.Tables[0].Rows.Cast<DataRow>().Select(r => r["CODE"] + "-" + r["CODE_SEQ"])));
         }
 
         [Fact]

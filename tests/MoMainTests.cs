@@ -49,5 +49,14 @@ namespace CableBuilder.Tests
             Assert.Equal(0.99f, (float)MoMain.Calc.Calculated("1-DTol", "DTol=0.01"), 5);
             Assert.Equal(-3f, (float)MoMain.Calc.Calculated("-A", "A=3"), 5);
         }
+
+        [Fact]
+        public void CalcConvertsUnitsAndTemperatures()
+        {
+            Assert.Equal(0.001f, (float)MoMain.Calc.Calculated("convert(mm,m)", ""), 5);
+            Assert.Equal(1000f, (float)MoMain.Calc.Calculated("convert(l,cc)", ""), 2);
+            Assert.Equal(100f, (float)MoMain.Calc.Calculated("temp(212,C)", ""), 3);
+            Assert.Equal(66f, (float)MoMain.Calc.Calculated("ascii(A)+1", ""), 3);
+        }
     }
 }

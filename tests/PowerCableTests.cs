@@ -165,6 +165,27 @@ namespace CableBuilder.Tests
         }
 
         /// <summary>
+        /// 방수 테이프 : RS 95㎟ 19/2.52 위의 첫 층 테이프는 심 수만큼만 무게를 단다 (소선 수를 곱하지 않는다)
+        /// </summary>
+        [Fact]
+        public void WaterBlockTapeIsWeighedOncePerCore()
+        {
+            Select("cmbSpec", "KS");
+            Select("cmbKV", "0.6/1kV");
+            Invoke(fm, "BtnSystemOK_Click");
+            Select("cmbCondMaterial", "CU : 구리");
+            Select("cmbCondSubGroups", "RS : 원형 연선 2종");
+            Select("cmbCores", "1C");
+            Select("cmbSize", "95");
+            Field<ComboBox>(fm, "cmbWaterBlock").SelectedIndex = 2;
+            quDialog.Enqueue(f => Invoke(f, "btnOK_Click"));
+            Invoke(fm, "BtnCondMainOK_Click");
+
+            DataRow drTape = Grid.Rows.Cast<DataRow>().First(dr => dr.ItemArray.Contains("방수 테이프"));
+            Assert.InRange(Convert.ToDouble(drTape["소요량"]), 0.5, 2.0);
+        }
+
+        /// <summary>
         /// 연합 피치 (Unit Pitch) : 3심 연합 단계에서 FmPitch 로 정한 피치가 케이블에 남고 설계 메모와 그 단계의 입력정보에 적힌다
         /// </summary>
         [Fact]
@@ -325,6 +346,17 @@ namespace CableBuilder.Tests
                 Assert.Equal(1, ws.Pictures.Count);
             }
             File.Delete(sFile);
+
+            // 저장된 특기사항을 고치면 다시 열 때 고친 값을 읽는다
+            Invoke(fm, "DesignDetail");
+            fd = (FmDesignDetail)Application.OpenForms["FmDesignDetail"];
+            Field<DataSet>(fd, "dsMain").Tables[6].Rows[0]["MEMOS"] = "백색";
+            Invoke(fd, "btnSave_Click");
+            fd.Close();
+            Invoke(fm, "DesignDetail");
+            fd = (FmDesignDetail)Application.OpenForms["FmDesignDetail"];
+            Assert.Equal("백색", Field<DataSet>(fd, "dsMain").Tables[6].Rows[0]["MEMOS"]);
+            fd.Close();
         }
 
         [Fact]
