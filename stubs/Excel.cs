@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Excel
     public enum XlVAlign { xlVAlignCenter = (int)XLAlignmentVerticalValues.Center }
     public enum XlHAlign { xlHAlignCenter = (int)XLAlignmentHorizontalValues.Center }
     public enum XlLineStyle { xlContinuous = (int)XLBorderStyleValues.Thin }
-    public enum XlFileFormat { xlWorkbookNormal = -4143 }
+    public enum XlFileFormat { xlWorkbookNormal = -4143, xlOpenXMLWorkbook = 51 }
     public enum XlSaveAsAccessMode { xlExclusive = 3 }
 
     public class Application : IDisposable
@@ -119,10 +119,10 @@ namespace Microsoft.Office.Interop.Excel
 
         public Pictures Pictures(object Index) { return new Pictures(); }
 
-        /// <summary>그림(Bitmap)을 지정한 셀 위치에 붙여 넣는다</summary>
+        /// <summary>클립보드의 그림을 지정한 셀 위치에 붙여 넣는다</summary>
         public void Paste(object Destination, object Link)
         {
-            Image img = Link as Image;
+            Image img = CableBuilder.Clipboard.GetImage();
             if (img == null) return;
             MemoryStream ms = new MemoryStream();
             img.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
@@ -226,7 +226,7 @@ namespace Microsoft.Office.Interop.Excel
         private readonly IXLStyle style;
         internal Interior(IXLStyle s) { style = s; }
 
-        public object Color { set { style.Fill.BackgroundColor = XLColor.FromColor((System.Drawing.Color)value); } }
+        public object Color { set { style.Fill.BackgroundColor = XLColor.FromColor(ColorTranslator.FromOle(Convert.ToInt32(value))); } }
         public object ColorIndex { set { style.Fill.BackgroundColor = XLColor.FromIndex(Convert.ToInt32(value)); } }
     }
 
