@@ -306,6 +306,7 @@ namespace CableBuilder
                 UnitRate = MoMain.ZCable[iConCnt].TwistFactor;
             }
 
+            //Pitch 값이 0으로 들어간 부분 체크
             if (DesignPitch == 0) DesignPitch = 15;
             switch (Style)
             {
@@ -336,8 +337,6 @@ namespace CableBuilder
             ElecTestItems.AddReport(ItemDB.ItemData("ElecTest"));
 
             FictiDia = ItemDB.ItemValue("FictiDiameter");
-            //Pitch 값이 0으로 들어간 부분 체크
-            if (DesignPitch == 0) DesignPitch = 15;
             MoMain.ZCable[iConCnt].FictiDia = FictiDia;
 
             MoMain.ZCable[iConCnt].OuterDia = Diameter.Nom;
