@@ -58,5 +58,12 @@ namespace CableBuilder.Tests
             Assert.Equal(100f, (float)MoMain.Calc.Calculated("temp(212,C)", ""), 3);
             Assert.Equal(66f, (float)MoMain.Calc.Calculated("ascii(A)+1", ""), 3);
         }
+
+        [Fact]
+        public void CalcTakesTheDeterminantOfAMatrix()
+        {
+            Assert.Equal(-2f, (float)MoMain.Calc.Calculated("matrix(1,2,3,4)", ""), 3);
+            Assert.Equal(-3f, (float)MoMain.Calc.Calculated("matrix(1,2,3,4,5,6,7,8,10)", ""), 3);
+        }
     }
 }
