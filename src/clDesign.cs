@@ -319,6 +319,7 @@ namespace CableBuilder
                     break;
 
                 case enStyle.Compact:
+                case enStyle.Compressed:
                     Design_RoundCompact();
                     break;
 
