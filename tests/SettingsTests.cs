@@ -329,6 +329,15 @@ namespace CableBuilder.Tests
                 .Then("FmErpsetup", f => { Find<TextBox>(f, "tbServerIp").Text = ""; Click(f, "btnSave"); })
                 .Then("FmErpsetup", f => f.Close())
                 .Then("FmPreferences", f => Click(f, "btnFormulaSetup"))
+                .Then("FmFormulaSetup", f =>
+                {
+                    // 목록에 없는 공정명을 치고 나가면 첫 항목(모두)으로 돌아간다
+                    ComboBox cb = Find<ComboBox>(f, "cbProcName");
+                    cb.SelectedValue = "UF1";
+                    cb.Text = "없는공정";
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cb, new object[] { EventArgs.Empty });
+                    Click(f, "btnAdd");
+                })
                 .Then("FmFormulaSetup", f => { Find<ComboBox>(f, "cbProcName").SelectedValue = "UF1"; Click(f, "btnAdd"); })
                 .Then("FmFormulaAdd", f => Click(f, "btnOK"))
                 .Then("FmFormulaAdd", f => f.Close())
@@ -339,7 +348,7 @@ namespace CableBuilder.Tests
             m.Run(new FmPreferences(0));
 
             Assert.Equal(new[] { "공통코드명는(은) 입력이 되지 않았습니다.", "저장되지 않은 데이터가 있습니다. \r\n저장후 종료할까요?",
-                "서버 주소는(은) 입력이 되지 않았습니다.", "계산식을 입력하세요." }, m.Messages);
+                "서버 주소는(은) 입력이 되지 않았습니다.", "공정명을 선택후 추가하세요", "계산식을 입력하세요." }, m.Messages);
             Assert.Equal("0", Scalar("SELECT COUNT(*) FROM BAS_CODE WHERE MAIN_CODE = 'ZZ902'"));
         }
     }

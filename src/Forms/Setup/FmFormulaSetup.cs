@@ -559,8 +559,8 @@ namespace CableBuilder.Forms.Setup
             cbProcName.DisplayMember = "Value";
             cbProcName.ValueMember = "Key";
             cbProcName.SelectedValueChanged += cbProcName_SelectedValueChanged;
-            // 키보드로 고른 공정명은 보이는 이름으로 다시 고른다 (Mono 의 ComboBox 는 글자를 치면 선택을 비운다)
-            cbProcName.Leave += (s, e) => cbProcName.SelectedIndex = cbProcName.FindStringExact(cbProcName.Text);
+            // 키보드로 고른 공정명은 보이는 이름으로 다시 고른다, 없는 이름이면 첫 항목(모두) (Mono 의 ComboBox 는 글자를 치면 선택을 비운다)
+            cbProcName.Leave += (s, e) => cbProcName.SelectedIndex = Math.Max(0, cbProcName.FindStringExact(cbProcName.Text));
         }
 
         private void CopyToClipboard()
